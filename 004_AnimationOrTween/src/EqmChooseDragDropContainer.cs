@@ -1,0 +1,9 @@
+using UnityEngine;
+
+/// <summary>
+/// Marker component for the choose-list drop area.
+/// </summary>
+public class EqmChooseDragDropContainer : MonoBehaviour
+{
+
+}
