@@ -127,26 +127,26 @@ namespace com.obsarix
             // ErrNO is always written, even when it is 0, so the reader always receives an
             // explicit error code. Field 1 as a varint gives the header byte (1<<3)|0 = 0x08.
             int errNo = a.ErrNO;
-            ProtoWriter.WriteFieldHeader((int)1, WireType.Varint, b);
+            ProtoWriter.WriteFieldHeader((int)1, WireType.Variant, b);
             ProtoWriter.WriteInt32(errNo, b);
             // num, coin and rmb are skipped when they are 0. A reader then keeps its default, so
             // the sender must never rely on 0 being sent explicitly. A negative int32 still costs
             // 10 bytes as a varint.
             int num = a.num;
             if(num != (int)0) {
-                ProtoWriter.WriteFieldHeader((int)2, WireType.Varint, b);
+                ProtoWriter.WriteFieldHeader((int)2, WireType.Variant, b);
                 ProtoWriter.WriteInt32(num, b);
             }
             // coin and rmb are int64 values on the wire. Changing either to int32 on one side only
             // would truncate large balances on the other.
             long coin = a.coin;
             if(coin != (long)0) {
-                ProtoWriter.WriteFieldHeader((int)3, WireType.Varint, b);
+                ProtoWriter.WriteFieldHeader((int)3, WireType.Variant, b);
                 ProtoWriter.WriteInt64(coin, b);
             }
             long rmb = a.rmb;
             if(rmb != (long)0) {
-                ProtoWriter.WriteFieldHeader((int)4, WireType.Varint, b);
+                ProtoWriter.WriteFieldHeader((int)4, WireType.Variant, b);
                 ProtoWriter.WriteInt64(rmb, b);
             }
             // A null list writes nothing, and an empty list also writes nothing. A reader cannot
@@ -313,10 +313,10 @@ namespace com.obsarix
         private static void Write(global::com.obsarix.proto.CheckOrderResp a, global::ProtoBuf.ProtoWriter b) {
             if ((object)a.GetType() != (object)typeof(global::com.obsarix.proto.CheckOrderResp)) TypeModel.ThrowUnexpectedSubtype(typeof(global::com.obsarix.proto.CheckOrderResp), a.GetType());
             int errno = a.errno;
-            ProtoWriter.WriteFieldHeader((int)1, WireType.Varint, b);
+            ProtoWriter.WriteFieldHeader((int)1, WireType.Variant, b);
             ProtoWriter.WriteInt32(errno, b);
             int money = a.money;
-            ProtoWriter.WriteFieldHeader((int)2, WireType.Varint, b);
+            ProtoWriter.WriteFieldHeader((int)2, WireType.Variant, b);
             ProtoWriter.WriteInt32(money, b);
             ProtoWriter.AppendExtensionData((IExtensible)a, b);
         }
@@ -405,7 +405,7 @@ namespace com.obsarix
                 ProtoWriter.WriteString(a.name, b);
             }
             int pic = a.pic;
-            ProtoWriter.WriteFieldHeader((int)2, WireType.Varint, b);
+            ProtoWriter.WriteFieldHeader((int)2, WireType.Variant, b);
             ProtoWriter.WriteInt32(pic, b);
             ProtoWriter.AppendExtensionData((IExtensible)a, b);
         }
@@ -461,7 +461,7 @@ namespace com.obsarix
         private static void Write(global::com.obsarix.proto.CreateTeamResp a, global::ProtoBuf.ProtoWriter b) {
             if ((object)a.GetType() != (object)typeof(global::com.obsarix.proto.CreateTeamResp)) TypeModel.ThrowUnexpectedSubtype(typeof(global::com.obsarix.proto.CreateTeamResp), a.GetType());
             int errNo = a.ErrNO;
-            ProtoWriter.WriteFieldHeader((int)1, WireType.Varint, b);
+            ProtoWriter.WriteFieldHeader((int)1, WireType.Variant, b);
             ProtoWriter.WriteInt32(errNo, b);
             string tName = a.tname;
             if(tName != null && tName != "") {
@@ -470,12 +470,12 @@ namespace com.obsarix
             }
             int pic = a.pic;
             if(pic != (int)0) {
-                ProtoWriter.WriteFieldHeader((int)3, WireType.Varint, b);
+                ProtoWriter.WriteFieldHeader((int)3, WireType.Variant, b);
                 ProtoWriter.WriteInt32(pic, b);
             }
             int tId = a.tid;
             if(tId != (int)0) {
-                ProtoWriter.WriteFieldHeader((int)4, WireType.Varint, b);
+                ProtoWriter.WriteFieldHeader((int)4, WireType.Variant, b);
                 ProtoWriter.WriteInt32(tId, b);
             }
             ProtoWriter.AppendExtensionData((IExtensible)a, b);
@@ -549,10 +549,10 @@ namespace com.obsarix
         private static void Write(global::com.obsarix.proto.DaojuAddBananaRespMsg a, global::ProtoBuf.ProtoWriter b) {
             if ((object)a.GetType() != (object)typeof(global::com.obsarix.proto.DaojuAddBananaRespMsg)) TypeModel.ThrowUnexpectedSubtype(typeof(global::com.obsarix.proto.DaojuAddBananaRespMsg), a.GetType());
             int uid = a.uid;
-            ProtoWriter.WriteFieldHeader((int)1, WireType.Varint, b);
+            ProtoWriter.WriteFieldHeader((int)1, WireType.Variant, b);
             ProtoWriter.WriteInt32(uid, b);
             int pos = a.pos;
-            ProtoWriter.WriteFieldHeader((int)2, WireType.Varint, b);
+            ProtoWriter.WriteFieldHeader((int)2, WireType.Variant, b);
             ProtoWriter.WriteInt32(pos, b);
             ProtoWriter.AppendExtensionData((IExtensible)a, b);
         }
@@ -606,10 +606,10 @@ namespace com.obsarix
         private static void Write(global::com.obsarix.proto.DaojuAddBaohuRespMsg a, global::ProtoBuf.ProtoWriter b) {
             if ((object)a.GetType() != (object)typeof(global::com.obsarix.proto.DaojuAddBaohuRespMsg)) TypeModel.ThrowUnexpectedSubtype(typeof(global::com.obsarix.proto.DaojuAddBaohuRespMsg), a.GetType());
             int uid = a.uid;
-            ProtoWriter.WriteFieldHeader((int)1, WireType.Varint, b);
+            ProtoWriter.WriteFieldHeader((int)1, WireType.Variant, b);
             ProtoWriter.WriteInt32(uid, b);
             int num = a.num;
-            ProtoWriter.WriteFieldHeader((int)2, WireType.Varint, b);
+            ProtoWriter.WriteFieldHeader((int)2, WireType.Variant, b);
             ProtoWriter.WriteInt32(num, b);
             ProtoWriter.AppendExtensionData((IExtensible)a, b);
         }
@@ -663,10 +663,10 @@ namespace com.obsarix
         private static void Write(global::com.obsarix.proto.DaojuAddBombNumRespMsg a, global::ProtoBuf.ProtoWriter b) {
             if ((object)a.GetType() != (object)typeof(global::com.obsarix.proto.DaojuAddBombNumRespMsg)) TypeModel.ThrowUnexpectedSubtype(typeof(global::com.obsarix.proto.DaojuAddBombNumRespMsg), a.GetType());
             int uid = a.uid;
-            ProtoWriter.WriteFieldHeader((int)1, WireType.Varint, b);
+            ProtoWriter.WriteFieldHeader((int)1, WireType.Variant, b);
             ProtoWriter.WriteInt32(uid, b);
             int num = a.num;
-            ProtoWriter.WriteFieldHeader((int)2, WireType.Varint, b);
+            ProtoWriter.WriteFieldHeader((int)2, WireType.Variant, b);
             ProtoWriter.WriteInt32(num, b);
             ProtoWriter.AppendExtensionData((IExtensible)a, b);
         }
@@ -721,10 +721,10 @@ namespace com.obsarix
         private static void Write(global::com.obsarix.proto.DaojuAddFeiXingXieRespMsg a, global::ProtoBuf.ProtoWriter b) {
             if ((object)a.GetType() != (object)typeof(global::com.obsarix.proto.DaojuAddFeiXingXieRespMsg)) TypeModel.ThrowUnexpectedSubtype(typeof(global::com.obsarix.proto.DaojuAddFeiXingXieRespMsg), a.GetType());
             int uid = a.uid;
-            ProtoWriter.WriteFieldHeader((int)1, WireType.Varint, b);
+            ProtoWriter.WriteFieldHeader((int)1, WireType.Variant, b);
             ProtoWriter.WriteInt32(uid, b);
             int speed = a.speed;
-            ProtoWriter.WriteFieldHeader((int)2, WireType.Varint, b);
+            ProtoWriter.WriteFieldHeader((int)2, WireType.Variant, b);
             ProtoWriter.WriteInt32(speed, b);
             ProtoWriter.AppendExtensionData((IExtensible)a, b);
         }

@@ -103,7 +103,7 @@ namespace com.obsarix
             {
                 // The header byte is (field << 3) | wire type, so field 1 as varint is (1 << 3) |
                 // 0 = 0x08.
-                ProtoWriter.WriteFieldHeader(1, WireType.Varint, dest);
+                ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
                 // time is a 64-bit varint, so values beyond the int32 range are kept whole. The
                 // Read side must use ReadInt64 on the same field number.
                 ProtoWriter.WriteInt64(time, dest);
@@ -168,7 +168,7 @@ namespace com.obsarix
             // ErrNO is always written, even when it is 0, unlike the optional fields below. A
             // response with every value zero is therefore still the two bytes 08 00, so the field
             // is present on the wire.
-            ProtoWriter.WriteFieldHeader(1, WireType.Varint, dest);
+            ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
             ProtoWriter.WriteInt32(errNO, dest);
             int uid = instance.uid;
             // A zero uid is not written at all. On reading, the property then keeps whatever the
@@ -176,13 +176,13 @@ namespace com.obsarix
             // initial value.
             if (uid != 0)
             {
-                ProtoWriter.WriteFieldHeader(2, WireType.Varint, dest);
+                ProtoWriter.WriteFieldHeader(2, WireType.Variant, dest);
                 ProtoWriter.WriteInt32(uid, dest);
             }
             long time = instance.time;
             if (time != 0L)
             {
-                ProtoWriter.WriteFieldHeader(3, WireType.Varint, dest);
+                ProtoWriter.WriteFieldHeader(3, WireType.Variant, dest);
                 ProtoWriter.WriteInt64(time, dest);
             }
             ProtoWriter.AppendExtensionData(instance, dest);
@@ -265,7 +265,7 @@ namespace com.obsarix
             // The field is written unconditionally, even when uid is 0. An int32 varint of 300
             // encodes as AC 02 after the 08 header. A negative value is sign-extended to 64 bits
             // and takes ten bytes.
-            ProtoWriter.WriteFieldHeader(1, WireType.Varint, dest);
+            ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
             ProtoWriter.WriteInt32(uid, dest);
             ProtoWriter.AppendExtensionData(instance, dest);
         }
@@ -319,12 +319,12 @@ namespace com.obsarix
                 TypeModel.ThrowUnexpectedSubtype(typeof(com.obsarix.proto.DaojuUseBianxingRespMsg), ((object)instance).GetType());
             }
             int errNO = instance.ErrNO;
-            ProtoWriter.WriteFieldHeader(1, WireType.Varint, dest);
+            ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
             ProtoWriter.WriteInt32(errNO, dest);
             int uid = instance.uid;
             if (uid != 0)
             {
-                ProtoWriter.WriteFieldHeader(2, WireType.Varint, dest);
+                ProtoWriter.WriteFieldHeader(2, WireType.Variant, dest);
                 ProtoWriter.WriteInt32(uid, dest);
             }
             // endTime occupies the same field number and wire type that the other responses use
@@ -332,7 +332,7 @@ namespace com.obsarix
             long endTime = instance.endTime;
             if (endTime != 0L)
             {
-                ProtoWriter.WriteFieldHeader(3, WireType.Varint, dest);
+                ProtoWriter.WriteFieldHeader(3, WireType.Variant, dest);
                 ProtoWriter.WriteInt64(endTime, dest);
             }
             ProtoWriter.AppendExtensionData(instance, dest);
@@ -411,12 +411,12 @@ namespace com.obsarix
             }
             // pos is written even when 0, so a zero position still travels on the wire as 08 00.
             int pos = instance.pos;
-            ProtoWriter.WriteFieldHeader(1, WireType.Varint, dest);
+            ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
             ProtoWriter.WriteInt32(pos, dest);
             long time = instance.time;
             if (time != 0L)
             {
-                ProtoWriter.WriteFieldHeader(2, WireType.Varint, dest);
+                ProtoWriter.WriteFieldHeader(2, WireType.Variant, dest);
                 ProtoWriter.WriteInt64(time, dest);
             }
             ProtoWriter.AppendExtensionData(instance, dest);
@@ -484,18 +484,18 @@ namespace com.obsarix
                 TypeModel.ThrowUnexpectedSubtype(typeof(com.obsarix.proto.DaojuUseChaiDanRespMsg), ((object)instance).GetType());
             }
             int errNO = instance.ErrNO;
-            ProtoWriter.WriteFieldHeader(1, WireType.Varint, dest);
+            ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
             ProtoWriter.WriteInt32(errNO, dest);
             int pos = instance.pos;
             if (pos != 0)
             {
-                ProtoWriter.WriteFieldHeader(2, WireType.Varint, dest);
+                ProtoWriter.WriteFieldHeader(2, WireType.Variant, dest);
                 ProtoWriter.WriteInt32(pos, dest);
             }
             long time = instance.time;
             if (time != 0L)
             {
-                ProtoWriter.WriteFieldHeader(3, WireType.Varint, dest);
+                ProtoWriter.WriteFieldHeader(3, WireType.Variant, dest);
                 ProtoWriter.WriteInt64(time, dest);
             }
             ProtoWriter.AppendExtensionData(instance, dest);
@@ -574,12 +574,12 @@ namespace com.obsarix
                 TypeModel.ThrowUnexpectedSubtype(typeof(com.obsarix.proto.DaojuUseLuZhangMsg), ((object)instance).GetType());
             }
             int pos = instance.pos;
-            ProtoWriter.WriteFieldHeader(1, WireType.Varint, dest);
+            ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
             ProtoWriter.WriteInt32(pos, dest);
             long time = instance.time;
             if (time != 0L)
             {
-                ProtoWriter.WriteFieldHeader(2, WireType.Varint, dest);
+                ProtoWriter.WriteFieldHeader(2, WireType.Variant, dest);
                 ProtoWriter.WriteInt64(time, dest);
             }
             ProtoWriter.AppendExtensionData(instance, dest);
@@ -646,18 +646,18 @@ namespace com.obsarix
                 TypeModel.ThrowUnexpectedSubtype(typeof(com.obsarix.proto.DaojuUseLuZhangRespMsg), ((object)instance).GetType());
             }
             int errNO = instance.ErrNO;
-            ProtoWriter.WriteFieldHeader(1, WireType.Varint, dest);
+            ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
             ProtoWriter.WriteInt32(errNO, dest);
             int pos = instance.pos;
             if (pos != 0)
             {
-                ProtoWriter.WriteFieldHeader(2, WireType.Varint, dest);
+                ProtoWriter.WriteFieldHeader(2, WireType.Variant, dest);
                 ProtoWriter.WriteInt32(pos, dest);
             }
             long time = instance.time;
             if (time != 0L)
             {
-                ProtoWriter.WriteFieldHeader(3, WireType.Varint, dest);
+                ProtoWriter.WriteFieldHeader(3, WireType.Variant, dest);
                 ProtoWriter.WriteInt64(time, dest);
             }
             ProtoWriter.AppendExtensionData(instance, dest);
@@ -735,7 +735,7 @@ namespace com.obsarix
                 TypeModel.ThrowUnexpectedSubtype(typeof(com.obsarix.proto.DaojuUseSupplyBagMsg), ((object)instance).GetType());
             }
             int pos = instance.pos;
-            ProtoWriter.WriteFieldHeader(1, WireType.Varint, dest);
+            ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
             ProtoWriter.WriteInt32(pos, dest);
             ProtoWriter.AppendExtensionData(instance, dest);
         }
@@ -788,12 +788,12 @@ namespace com.obsarix
                 TypeModel.ThrowUnexpectedSubtype(typeof(com.obsarix.proto.DaojuUseTanTiaoXieMsg), ((object)instance).GetType());
             }
             int pos = instance.pos;
-            ProtoWriter.WriteFieldHeader(1, WireType.Varint, dest);
+            ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
             ProtoWriter.WriteInt32(pos, dest);
             long time = instance.time;
             if (time != 0L)
             {
-                ProtoWriter.WriteFieldHeader(2, WireType.Varint, dest);
+                ProtoWriter.WriteFieldHeader(2, WireType.Variant, dest);
                 ProtoWriter.WriteInt64(time, dest);
             }
             ProtoWriter.AppendExtensionData(instance, dest);
@@ -860,12 +860,12 @@ namespace com.obsarix
                 TypeModel.ThrowUnexpectedSubtype(typeof(com.obsarix.proto.DaojuUseTanTiaoXieRespMsg), ((object)instance).GetType());
             }
             int errNO = instance.ErrNO;
-            ProtoWriter.WriteFieldHeader(1, WireType.Varint, dest);
+            ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
             ProtoWriter.WriteInt32(errNO, dest);
             int uid = instance.uid;
             if (uid != 0)
             {
-                ProtoWriter.WriteFieldHeader(2, WireType.Varint, dest);
+                ProtoWriter.WriteFieldHeader(2, WireType.Variant, dest);
                 ProtoWriter.WriteInt32(uid, dest);
             }
             // pos sits on field 3 here, not field 2 as in the other responses. A reader for this
@@ -873,7 +873,7 @@ namespace com.obsarix
             int pos = instance.pos;
             if (pos != 0)
             {
-                ProtoWriter.WriteFieldHeader(3, WireType.Varint, dest);
+                ProtoWriter.WriteFieldHeader(3, WireType.Variant, dest);
                 ProtoWriter.WriteInt32(pos, dest);
             }
             long time = instance.time;
@@ -881,7 +881,7 @@ namespace com.obsarix
             {
                 // Field 4 gives the header byte (4 << 3) | 0 = 0x20. Field numbers here must stay
                 // in step with the matching Read.
-                ProtoWriter.WriteFieldHeader(4, WireType.Varint, dest);
+                ProtoWriter.WriteFieldHeader(4, WireType.Variant, dest);
                 ProtoWriter.WriteInt64(time, dest);
             }
             ProtoWriter.AppendExtensionData(instance, dest);

@@ -2,7 +2,7 @@ using System.Collections.Generic;
 #pragma warning disable CS1591, CS0612, CS3021, IDE1006
 namespace com.obsarix
 {
-    public sealed class ProtobufSerializer : ProtoBuf.Meta.TypeModel
+    public sealed partial class ProtobufSerializer : ProtoBuf.Meta.TypeModel
     {
 		private static void Write(com.obsarix.proto.ErrorDaojuMsg obj, ProtoBuf.ProtoWriter writer)
     {

@@ -18,7 +18,7 @@ namespace com.obsarix
       long num1 = obj.rid;
       // Numeric fields are written even when they are zero. A reader therefore always sees them,
       // unlike the zero-skipping in GetTeamInfoResp.
-      ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Varint, dest);
+      ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, dest);
       ProtoBuf.ProtoWriter.WriteInt64(num1, dest);
       string name = obj.name;
       // A null name leaves field 2 out entirely. An empty string is still written, as a
@@ -29,30 +29,30 @@ namespace com.obsarix
         ProtoBuf.ProtoWriter.WriteString(name, dest);
       }
       int num2 = obj.arm;
-      ProtoBuf.ProtoWriter.WriteFieldHeader(3, ProtoBuf.WireType.Varint, dest);
+      ProtoBuf.ProtoWriter.WriteFieldHeader(3, ProtoBuf.WireType.Variant, dest);
       // As a varint, a negative int32 is sign-extended to 64 bits. That makes it take 10 bytes on
       // the wire, while a value below 128 takes 1.
       ProtoBuf.ProtoWriter.WriteInt32(num2, dest);
       int num3 = obj.speed;
-      ProtoBuf.ProtoWriter.WriteFieldHeader(4, ProtoBuf.WireType.Varint, dest);
+      ProtoBuf.ProtoWriter.WriteFieldHeader(4, ProtoBuf.WireType.Variant, dest);
       ProtoBuf.ProtoWriter.WriteInt32(num3, dest);
       int num4 = obj.bnum;
-      ProtoBuf.ProtoWriter.WriteFieldHeader(5, ProtoBuf.WireType.Varint, dest);
+      ProtoBuf.ProtoWriter.WriteFieldHeader(5, ProtoBuf.WireType.Variant, dest);
       ProtoBuf.ProtoWriter.WriteInt32(num4, dest);
       int num5 = obj.pow;
-      ProtoBuf.ProtoWriter.WriteFieldHeader(6, ProtoBuf.WireType.Varint, dest);
+      ProtoBuf.ProtoWriter.WriteFieldHeader(6, ProtoBuf.WireType.Variant, dest);
       ProtoBuf.ProtoWriter.WriteInt32(num5, dest);
       int num6 = obj.capnum;
-      ProtoBuf.ProtoWriter.WriteFieldHeader(7, ProtoBuf.WireType.Varint, dest);
+      ProtoBuf.ProtoWriter.WriteFieldHeader(7, ProtoBuf.WireType.Variant, dest);
       ProtoBuf.ProtoWriter.WriteInt32(num6, dest);
       int num7 = obj.equip1;
-      ProtoBuf.ProtoWriter.WriteFieldHeader(8, ProtoBuf.WireType.Varint, dest);
+      ProtoBuf.ProtoWriter.WriteFieldHeader(8, ProtoBuf.WireType.Variant, dest);
       ProtoBuf.ProtoWriter.WriteInt32(num7, dest);
       int num8 = obj.equip2;
-      ProtoBuf.ProtoWriter.WriteFieldHeader(9, ProtoBuf.WireType.Varint, dest);
+      ProtoBuf.ProtoWriter.WriteFieldHeader(9, ProtoBuf.WireType.Variant, dest);
       ProtoBuf.ProtoWriter.WriteInt32(num8, dest);
       int num9 = obj.equip3;
-      ProtoBuf.ProtoWriter.WriteFieldHeader(10, ProtoBuf.WireType.Varint, dest);
+      ProtoBuf.ProtoWriter.WriteFieldHeader(10, ProtoBuf.WireType.Variant, dest);
       ProtoBuf.ProtoWriter.WriteInt32(num9, dest);
       // Repeated items are not packed. Each ItemInfo gets its own header and length prefix: field
       // 11 with wire type String gives a header of (11 << 3) | 2 = 90. A null or empty list writes
@@ -292,7 +292,7 @@ namespace com.obsarix
       // Level is always written, including 0. Levels follow as separate length-prefixed entries
       // under field 2.
       int num = obj.level;
-      ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Varint, dest);
+      ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, dest);
       ProtoBuf.ProtoWriter.WriteInt32(num, dest);
       List<LevelInfo> levels = obj.levels;
       if (levels != null)
@@ -383,7 +383,7 @@ namespace com.obsarix
         ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(com.obsarix.proto.GetServerReq), obj.GetType());
       // Type is always written as field 1, including when it is 0.
       int num = obj.type;
-      ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Varint, dest);
+      ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, dest);
       ProtoBuf.ProtoWriter.WriteInt32(num, dest);
       ProtoBuf.ProtoWriter.AppendExtensionData((ProtoBuf.IExtensible) obj, dest);
     }
@@ -616,7 +616,7 @@ namespace com.obsarix
         ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(com.obsarix.proto.GetTeamInfoReq), obj.GetType());
       // Tid is written even when it is 0, so the receiver always gets an explicit value.
       int num = obj.tid;
-      ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Varint, dest);
+      ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, dest);
       ProtoBuf.ProtoWriter.WriteInt32(num, dest);
       ProtoBuf.ProtoWriter.AppendExtensionData((ProtoBuf.IExtensible) obj, dest);
     }
@@ -664,7 +664,7 @@ namespace com.obsarix
       // ErrNO is always written, including 0. The other fields of this message are left out when
       // they hold their default.
       int num1 = obj.ErrNO;
-      ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Varint, dest);
+      ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, dest);
       ProtoBuf.ProtoWriter.WriteInt32(num1, dest);
       string tname = obj.tname;
       // Both a null and an empty team name are left out. A reader then keeps whatever default
@@ -679,13 +679,13 @@ namespace com.obsarix
       // own default, which is 0 for an int.
       if (num2 != 0)
       {
-        ProtoBuf.ProtoWriter.WriteFieldHeader(3, ProtoBuf.WireType.Varint, dest);
+        ProtoBuf.ProtoWriter.WriteFieldHeader(3, ProtoBuf.WireType.Variant, dest);
         ProtoBuf.ProtoWriter.WriteInt32(num2, dest);
       }
       int num3 = obj.exploits;
       if (num3 != 0)
       {
-        ProtoBuf.ProtoWriter.WriteFieldHeader(4, ProtoBuf.WireType.Varint, dest);
+        ProtoBuf.ProtoWriter.WriteFieldHeader(4, ProtoBuf.WireType.Variant, dest);
         ProtoBuf.ProtoWriter.WriteInt32(num3, dest);
       }
       long num4 = obj.rid;
@@ -693,7 +693,7 @@ namespace com.obsarix
       // out.
       if (num4 != 0L)
       {
-        ProtoBuf.ProtoWriter.WriteFieldHeader(5, ProtoBuf.WireType.Varint, dest);
+        ProtoBuf.ProtoWriter.WriteFieldHeader(5, ProtoBuf.WireType.Variant, dest);
         ProtoBuf.ProtoWriter.WriteInt64(num4, dest);
       }
       ProtoBuf.ProtoWriter.AppendExtensionData((ProtoBuf.IExtensible) obj, dest);
@@ -785,10 +785,10 @@ namespace com.obsarix
       // StartNum and endNum are both always written, even when they are 0. Any relation between
       // them is not checked on either side.
       int num1 = obj.startNum;
-      ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Varint, dest);
+      ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, dest);
       ProtoBuf.ProtoWriter.WriteInt32(num1, dest);
       int num2 = obj.endNum;
-      ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Varint, dest);
+      ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Variant, dest);
       ProtoBuf.ProtoWriter.WriteInt32(num2, dest);
       ProtoBuf.ProtoWriter.AppendExtensionData((ProtoBuf.IExtensible) obj, dest);
     }

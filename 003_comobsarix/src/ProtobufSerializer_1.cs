@@ -115,7 +115,7 @@ namespace com.obsarix
                 // Int fields are written even when zero, so every such field is always present in
                 // the output. Field 1 as a varint has the header byte (1 << 3) | 0 = 0x08.
                 int val = instance.uid;
-                ProtoWriter.WriteFieldHeader(1, WireType.Varint, dest);
+                ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
                 // A negative int32 is sign-extended to 64 bits as a varint. For example, -1 takes
                 // 10 bytes, while 1 takes 1 byte.
                 ProtoWriter.WriteInt32(val, dest);
@@ -134,49 +134,49 @@ namespace com.obsarix
             // Sex : int
             {
                 int val = instance.sex;
-                ProtoWriter.WriteFieldHeader(3, WireType.Varint, dest);
+                ProtoWriter.WriteFieldHeader(3, WireType.Variant, dest);
                 ProtoWriter.WriteInt32(val, dest);
             }
             // Arm : int
             {
                 int val = instance.arm;
-                ProtoWriter.WriteFieldHeader(4, WireType.Varint, dest);
+                ProtoWriter.WriteFieldHeader(4, WireType.Variant, dest);
                 ProtoWriter.WriteInt32(val, dest);
             }
             // State : int
             {
                 int val = instance.state;
-                ProtoWriter.WriteFieldHeader(5, WireType.Varint, dest);
+                ProtoWriter.WriteFieldHeader(5, WireType.Variant, dest);
                 ProtoWriter.WriteInt32(val, dest);
             }
             // Team : int
             {
                 int val = instance.team;
-                ProtoWriter.WriteFieldHeader(6, WireType.Varint, dest);
+                ProtoWriter.WriteFieldHeader(6, WireType.Variant, dest);
                 ProtoWriter.WriteInt32(val, dest);
             }
             // Pos : int
             {
                 int val = instance.pos;
-                ProtoWriter.WriteFieldHeader(7, WireType.Varint, dest);
+                ProtoWriter.WriteFieldHeader(7, WireType.Variant, dest);
                 ProtoWriter.WriteInt32(val, dest);
             }
             // Speed : int
             {
                 int val = instance.speed;
-                ProtoWriter.WriteFieldHeader(8, WireType.Varint, dest);
+                ProtoWriter.WriteFieldHeader(8, WireType.Variant, dest);
                 ProtoWriter.WriteInt32(val, dest);
             }
             // HaveQi : int
             {
                 int val = instance.haveQi;
-                ProtoWriter.WriteFieldHeader(9, WireType.Varint, dest);
+                ProtoWriter.WriteFieldHeader(9, WireType.Variant, dest);
                 ProtoWriter.WriteInt32(val, dest);
             }
             // HideFlag : int
             {
                 int val = instance.hideFlag;
-                ProtoWriter.WriteFieldHeader(10, WireType.Varint, dest);
+                ProtoWriter.WriteFieldHeader(10, WireType.Variant, dest);
                 ProtoWriter.WriteInt32(val, dest);
             }
             // Unknown fields captured on read are written after the known ones. Readers accept any
@@ -391,7 +391,7 @@ namespace com.obsarix
             // Iid : int
             {
                 int val = instance.iid;
-                ProtoWriter.WriteFieldHeader(1, WireType.Varint, dest);
+                ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
                 ProtoWriter.WriteInt32(val, dest);
             }
             ProtoWriter.AppendExtensionData(instance, dest);
@@ -447,13 +447,13 @@ namespace com.obsarix
             // Arm : int
             {
                 int val = instance.arm;
-                ProtoWriter.WriteFieldHeader(1, WireType.Varint, dest);
+                ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
                 ProtoWriter.WriteInt32(val, dest);
             }
             // Rid : long
             {
                 long val = instance.rid;
-                ProtoWriter.WriteFieldHeader(2, WireType.Varint, dest);
+                ProtoWriter.WriteFieldHeader(2, WireType.Variant, dest);
                 ProtoWriter.WriteInt64(val, dest);
             }
             // Name : string
@@ -469,7 +469,7 @@ namespace com.obsarix
             // Rank : int
             {
                 int val = instance.rank;
-                ProtoWriter.WriteFieldHeader(4, WireType.Varint, dest);
+                ProtoWriter.WriteFieldHeader(4, WireType.Variant, dest);
                 ProtoWriter.WriteInt32(val, dest);
             }
             // Pic : string
@@ -595,7 +595,7 @@ namespace com.obsarix
             // Type : int
             {
                 int val = instance.type;
-                ProtoWriter.WriteFieldHeader(1, WireType.Varint, dest);
+                ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
                 ProtoWriter.WriteInt32(val, dest);
             }
             ProtoWriter.AppendExtensionData(instance, dest);
@@ -650,7 +650,7 @@ namespace com.obsarix
             // Money : int
             {
                 int val = instance.money;
-                ProtoWriter.WriteFieldHeader(1, WireType.Varint, dest);
+                ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
                 ProtoWriter.WriteInt32(val, dest);
             }
             ProtoWriter.AppendExtensionData(instance, dest);
@@ -704,13 +704,13 @@ namespace com.obsarix
             // Uid : int
             {
                 int val = instance.uid;
-                ProtoWriter.WriteFieldHeader(1, WireType.Varint, dest);
+                ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
                 ProtoWriter.WriteInt32(val, dest);
             }
             // State : int
             {
                 int val = instance.state;
-                ProtoWriter.WriteFieldHeader(2, WireType.Varint, dest);
+                ProtoWriter.WriteFieldHeader(2, WireType.Variant, dest);
                 ProtoWriter.WriteInt32(val, dest);
             }
             ProtoWriter.AppendExtensionData(instance, dest);
@@ -778,13 +778,13 @@ namespace com.obsarix
             // Type : int
             {
                 int val = instance.type;
-                ProtoWriter.WriteFieldHeader(1, WireType.Varint, dest);
+                ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
                 ProtoWriter.WriteInt32(val, dest);
             }
             // Value : int
             {
                 int val = instance.value;
-                ProtoWriter.WriteFieldHeader(2, WireType.Varint, dest);
+                ProtoWriter.WriteFieldHeader(2, WireType.Variant, dest);
                 ProtoWriter.WriteInt32(val, dest);
             }
             ProtoWriter.AppendExtensionData(instance, dest);
@@ -852,7 +852,7 @@ namespace com.obsarix
             // Uid : int
             {
                 int val = instance.uid;
-                ProtoWriter.WriteFieldHeader(1, WireType.Varint, dest);
+                ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
                 ProtoWriter.WriteInt32(val, dest);
             }
             // Info : List<com.obsarix.proto.UserValueInfo>
@@ -923,7 +923,7 @@ namespace com.obsarix
                             SubItemToken token = ProtoReader.StartSubItem(source);
                             // Passing null makes each entry a fresh UserValueInfo. Passing an
                             // existing object would merge consecutive entries into one.
-                            com.obsarix.proto.UserValueInfo vSubItem = Read(null, source);
+                            com.obsarix.proto.UserValueInfo vSubItem = Read((com.obsarix.proto.UserValueInfo)null, source);
                             ProtoReader.EndSubItem(token, source);
                             // Entries are added in wire order, so a list written as A, B, C reads
                             // back as A, B, C.
