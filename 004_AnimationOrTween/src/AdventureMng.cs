@@ -1,6 +1,5 @@
 using UnityEngine;
 using System.Collections.Generic;
-using Msg;
 using com.obsarix.proto;
 using System.Collections;
 
@@ -531,7 +530,7 @@ public class AdventureMng : DraggablePanel
 
         switch (cmd)
         {
-            case (byte)NetCmd.SRV_PLAY_GETLEVELRESP:
+            case MsgType.GET_LEVEL:
                 com.obsarix.proto.GetLevelRespMsg getLevelRespInfo = arg as com.obsarix.proto.GetLevelRespMsg;
 
                 AdventureData data;
@@ -614,7 +613,7 @@ public class AdventureMng : DraggablePanel
                 RefreshBtn();
                 break;
 
-            case (byte)NetCmd.SRV_BOMBPLAY_SETUSERLUCKYDRAWRESP:
+            case MsgType.GETUSERLUCKYDRAW_PVE:
                 SetUserLuckyDrawResp getSecretGiftData = arg as com.obsarix.proto.SetUserLuckyDrawResp;
                 print(getSecretGiftData.iid);
                 // A lucky-draw id can match a currency entry, an item config, or both. Each match
@@ -649,7 +648,7 @@ public class AdventureMng : DraggablePanel
 
 
                 break;
-            case (byte)NetCmd.SRV_PLAY_GETUSERMONEYRESPONSE:
+            case MsgType.GETUSERMONEY:
                 GetUserMoneyResp data_getuserMoney = arg as GetUserMoneyResp;
                 if (Global.IsShowShare)
                 {

@@ -1,6 +1,5 @@
 using UnityEngine;
 using com.nz;
-using com.nz.MCommand;
 using com.nz.sfs;
 using com.obsarix.proto;
 using System.Net.Sockets;
@@ -345,7 +344,7 @@ public class BattleDlg : DlgBase {
         {
             // Both containers are rebuilt before the delayed calls, and the 0.1 s delay lets the
             // new items exist before scaling.
-            case (byte)cmdID.CmdGetDaoju:
+            case MsgType.GET_DAOJU:
                 GetDaojuResp daoju_resp = obj as GetDaojuResp;
                 print(daoju_resp.num);
                 Global.getInstance().GetRoleProp(daoju_resp);
@@ -362,7 +361,7 @@ public class BattleDlg : DlgBase {
                 break;
 
 
-            case (byte)cmdID.CmdSetDaoju:
+            case MsgType.SET_DAOJU:
                 com.obsarix.proto.SetDaojuResp setreq = obj as com.obsarix.proto.SetDaojuResp;
                 print(setreq.ErrNO);
                 // Counts occupied slots in the reply; stays 0 when ErrNO is non-zero.
@@ -384,7 +383,7 @@ public class BattleDlg : DlgBase {
                 RefreshBeChoseContainer();
                 RefreshItemBtnsEffect();
                 break;
-            case (byte)cmdID.CmdGetServer:
+            case MsgType.GET_SERVER:
                 GetServerResp serverreq = obj as GetServerResp;
                 print(serverreq.servers.Count);
                 m_ServerInfoDataList.Clear();
@@ -421,7 +420,7 @@ public class BattleDlg : DlgBase {
 
             // Game server address and room from the server; stored in both Global and Setting
             // before the scene loads.
-            case (byte)cmdID.CmdSendGameRoomInfo:
+            case MsgType.SENDROOMINFO:
                 SendGameRoomInfoMsg sendGameMsg = obj as SendGameRoomInfoMsg;
                 UnityEngine.Debug.LogWarning(sendGameMsg.ip);
                 UnityEngine.Debug.LogWarning(sendGameMsg.port);

@@ -1,6 +1,5 @@
 using UnityEngine;
 using com.nz;
-using Msg;
 using com.obsarix.proto;
 
 

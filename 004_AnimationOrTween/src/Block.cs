@@ -1,5 +1,4 @@
 using UnityEngine;
-using com.obsarix.data;
 using System.Collections;
 using System.Collections.Generic;
 

@@ -1,7 +1,5 @@
 using UnityEngine;
 using com.obsarix.proto;
-using com.obsarix.data;
-using com.obsarix.action;
 using System.Collections;
 using System.Collections.Generic;
 

@@ -1,11 +1,7 @@
 using UnityEngine;
 using System.Collections;
 using System.Collections.Generic;
-using MessageMain;
 using com.nz;
-using Assets.Scripts.DialogView;
-using com.nz.special;
-using XmlConfig;
 
 /// <summary>
 /// As a struct, assigning it copies every field, but the queues, dictionary, list and Unity objects

@@ -377,14 +377,14 @@ public partial class GameFunction : MonoBehaviour
 	}
 
 	/// <summary>
-	/// Buttons are consumed even when ignored. They only act while the player is in the Transparent
-	/// state.
+	/// Buttons are consumed even when ignored. They are ignored while the player is in the
+	/// Transparent state.
 	/// </summary>
 	private void ButtonQueuesDequeue()
 	{
 		if(GameSetting.attr.buttonQueues.Count > 0) {
 			string val = GameSetting.attr.buttonQueues.Dequeue();
-			if(player.roleState == Role.RoleState.Transparent) {
+			if(player.roleState != Role.RoleState.Transparent) {
 				switch(val) {
 					case "button_0x1_tool_click":
 						UserPutBag();
@@ -2726,6 +2726,75 @@ public partial class GameFunction : MonoBehaviour
 			value.go.name = toolKey;
 			GameSetting.attr.gameObjectDictionary.Add(toolKey, value);
 		}
+	}
+
+	/// <summary>
+	/// The local player in PvE: stats from the server's game info, place and story links from the
+	/// level's dynamic object. Its uid counts on with the computer players' uids.
+	/// </summary>
+	private void LoadPVEPlayer(DynamicObject dnmObj, int rd)
+	{
+		GetGameUserInfoResp info = GameSetting.attr.gameServer.gameInfo;
+		UserInfo user = new UserInfo();
+		user.arm = info.arm;
+		user.name = info.name;
+		user.pos = dnmObj.pos[rd];
+		user.speed = info.speed;
+		user.team = GameSetting.attr.team;
+		user.uid = sysuid ++;
+
+		GameObjectAttribute value = InitPlayer(user, info.bnum, info.pow, info.capnum);
+		value.id = dnmObj.id;
+		value.mark = dnmObj.mark;
+		value.pos = LoadPVEStory(dnmObj.mark, dnmObj.id);
+	}
+
+	/// <summary>
+	/// The local player in PvP, as the room's game info describes it.
+	/// </summary>
+	private void InitMainPlayer()
+	{
+		var info = GameSetting.attr.gameRoom.gameInfo;
+		UserInfo user = new UserInfo();
+		user.uid = info.uid;
+		user.name = info.name;
+		user.arm = info.arm;
+		user.pos = info.pos;
+		user.sex = info.sex;
+		user.speed = info.speed;
+		user.team = info.mainUserTeam;
+
+		InitPlayer(user, info.bnum, info.pow, info.capnum);
+	}
+
+	/// <summary>
+	/// Makes the local player's Role from its arm's prefab under "Players", keyed "player" + uid
+	/// like the computer players, and sets the player's values; the caps come from the arm, and
+	/// the speed cap is the speed + 3 as for computer players.
+	/// </summary>
+	private GameObjectAttribute InitPlayer(UserInfo user, int bnum, int pow, int capnum)
+	{
+		XElement arm = rootArmNode.Elements("g_arms").Where(arm1 => arm1.Attribute("id").Value.Equals(user.arm.ToString())).First();
+
+		GameSetting.attr.uid = user.uid;
+		GameSetting.attr.speed = GameSetting.attr.baseSpeed = user.speed;
+		GameSetting.attr.maxSpeed = user.speed + 3;
+		GameSetting.attr.pow = GameSetting.attr.basePow = pow;
+		GameSetting.attr.maxPow = int.Parse(arm.Attribute("maxpow").Value.Trim());
+		GameSetting.attr.bnum = GameSetting.attr.baseBnum = bnum;
+		GameSetting.attr.maxBnum = int.Parse(arm.Attribute("bmaxnum").Value.Trim());
+		GameSetting.attr.capnum = GameSetting.attr.maxCapnum = capnum;
+		GameSetting.attr.unum = 0;
+
+		string key = "player" + StringFormat(user.uid);
+		GameObjectAttribute value = new GameObjectAttribute();
+		value.go = Instantiate(roleObject[user.arm - 1]) as GameObject;
+		value.go.transform.parent = GameObject.Find("Players").transform;
+		value.go.name = key;
+		GameSetting.attr.gameObjectDictionary.Add(key, value);
+		player = value.go.GetComponent<Role>();
+		player.InitMe(user);
+		return value;
 	}
 
 	private void LoadPVECom(DynamicObject dnmObj, int rd, bool isCanBoom)

@@ -2,7 +2,7 @@ using UnityEngine;
 using com.nz.sfs;
 
 
-public class GameServerCOM : MonoBehaviour {
+public class GameServerCOM : MonoBehaviour, com.nz.ISingleton {
 
 	public com.nz.sfs.GameServer server;
 	private double timeNum;

@@ -1,6 +1,5 @@
 using UnityEngine;
 using com.nz;
-using com.nz.MCommand;
 using com.obsarix.proto;
 
 /// <summary>
@@ -63,7 +62,7 @@ public class GiftLis : MonoBehaviour {
 
         switch (errno)
         {
-            case (byte)cmdID.CmdUserLuckDrawPVP:
+            case MsgType.GETUSERLUCKYDRAW_PVP:
                 UserLuckDrawPVPResp req = obj as UserLuckDrawPVPResp;
                 // An iid of -1 means no prize and nothing is shown.
                 if (req.iid != -1)

@@ -76,6 +76,13 @@ public class Global
 		AttackHard,
     }
     public BattleType m_BattleType = BattleType.Attack;
+    //服务器列表按模式请求 (GetServerReq.type)
+    public enum LevelType
+    {
+        Attack = 1,
+        Getflag,
+        AttackHard,
+    }
 	
     //获奖的分享
     public class ShareNote

@@ -56,6 +56,8 @@ public class GuideManager : MonoBehaviour
         BattleMatchTicketNote_Step9,
         EndShow = 30,
         End,
+        // Saved once the newbie gift is taken; the guide is over then, so it is End's value.
+        GetGift = End,
         RequestPrice = 200,
     }
     public static Step m_CurStep = Step.End;

@@ -131,12 +131,12 @@ public class InitLoad : MonoBehaviour
  
         print(message);
         switch (cmd) { 
-            case ServerCMD.mCMD_BASE_CONNECT_OK:
+            case MsgType.CONNECTION:
                 m_ulLoadNote.text = "链接成功";
                 Invoke("LoginScence", 0.5f);
                 ServerTimeout.ResetTimeout(ServerSend.MultResp.InitServer.ToString());
                 break;
-            case ServerCMD.mCMD_BASE_CONNECT_FAIL:
+            case MsgType.CONNECTION_LOST:
                 m_ulLoadNote.text = "链接失败";
                 ShowNetErrDlg();
                 ServerTimeout.ResetTimeout(ServerSend.MultResp.InitServer.ToString());

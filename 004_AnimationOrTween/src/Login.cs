@@ -2,7 +2,6 @@ using UnityEngine;
 using com.obsarix.proto;
 using com.nz;
 using Sfs2X.Entities.Data;
-using proto;
 
 /// <summary>
 /// Scene controller for login: shows one platform dialog, talks to the login server for a main
@@ -435,14 +434,14 @@ public class Login : MonoBehaviour
 
         switch (cmd)
         {
-            case ServerSend.MultResp.InitServer:
+            case (byte)ServerSend.MultResp.InitServer:
                 print("链接成功");
                 ServerTimeout.ResetTimeout(ServerSend.MultResp.InitServer.ToString());
                 // Logs in with the token taken from the login server reply, not with a password.
                 ServerMng.Send.login(Global.Name, ServerGlobal.token);
                 break;
 
-            case ServerSend.MultResp.CONNECT_FAIL:  
+            case (byte)ServerSend.MultResp.CONNECT_FAIL:  
                 print("链接失败");
 
                 m_ComNote.ShowNote("链接失败.", Global.UlColor.Red);
@@ -451,7 +450,7 @@ public class Login : MonoBehaviour
 
 
 
-            case ServerSend.MultResp.login:
+            case (byte)ServerSend.MultResp.login:
                 Debug.Log("登录房间成功");
 
                 m_ComNote.ShowNote("登录房间成功", Global.UlColor.Green);
@@ -474,7 +473,7 @@ public class Login : MonoBehaviour
                 Global.getInstance().Account =  m_LoginDlg.InputAccount;
                 Global.getInstance().PassWord = m_LoginDlg.InputPw;
                 break;
-            case ServerSend.MultResp.msgLogin:
+            case (byte)ServerSend.MultResp.msgLogin:
                 ServerTimeout.ResetTimeout(ServerSend.MultResp.login.ToString());
                 m_ComNote.ShowNote("登录成功!", Global.UlColor.Green);
                 // The 360 branch reads uid and access_token from this object; the platform SDK is
@@ -502,7 +501,7 @@ public class Login : MonoBehaviour
 
 
                 break;
-            case ServerSend.MultResp.msgLogin_Fail:
+            case (byte)ServerSend.MultResp.msgLogin_Fail:
                 ServerTimeout.ResetTimeout(ServerSend.MultResp.login.ToString());
                 // Re-enables the 360 button whatever the login type is.
                 m_Login360Dlg.SetLoginBtn(true);
@@ -511,7 +510,7 @@ public class Login : MonoBehaviour
                 m_LoginDlg.Test();
 
                 break;
-            case ServerSend.MultResp.BaseInfoResp:
+            case (byte)ServerSend.MultResp.BaseInfoResp:
                 BaseInfoResp baseinforesp = msg as BaseInfoResp;
                 print("ErrNO=" + baseinforesp.ErrNO);
                 // A non-zero ErrNO stops the flow here with no message to the player.
@@ -527,14 +526,14 @@ public class Login : MonoBehaviour
 					}
                 }
                 break;
-            case ServerSend.MultResp.GetEquipResp:
+            case (byte)ServerSend.MultResp.GetEquipResp:
                 GetEquipResp getequip = msg as GetEquipResp;
                 Global.getInstance().GetEquip(getequip);
 
                 Debug.LogWarning("getShopItemList");
                 Loading.LoadScence(Loading.Scences.MainMenu, true);
                 break;
-            case ServerSend.MultResp.GetShopItemListResp:
+            case (byte)ServerSend.MultResp.GetShopItemListResp:
                 GetShopItemListResp items = msg as GetShopItemListResp;
 
                 foreach (var item in items.items)

@@ -1,6 +1,6 @@
 using UnityEngine;
 using com.nz;
-public class LoginSeverCOM : MonoBehaviour 
+public class LoginSeverCOM : MonoBehaviour, com.nz.ISingleton
 {
 	UDPSocket loginserver;
 	

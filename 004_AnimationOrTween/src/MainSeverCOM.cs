@@ -26,7 +26,7 @@ public class ServerGlobal
 
 
 
-public class MainSeverCOM : MonoBehaviour
+public class MainSeverCOM : MonoBehaviour, com.nz.ISingleton
 {
     
     

@@ -1,5 +1,4 @@
 using UnityEngine;
-using proto;
 
 /// <summary>
 /// Quick login dialog with the same auto countdown.

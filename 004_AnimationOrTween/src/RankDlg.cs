@@ -2,10 +2,8 @@ using UnityEngine;
 using System;
 using System.Collections.Generic;
 
-using bombServer;
 using com.nz;
 using com.obsarix.proto;
-using com.game.sceneservice;
 
 /// <summary>
 /// Ranking screen that shows one of three boards, chosen by the static Type before the scene loads.
@@ -25,7 +23,7 @@ public class RankDlg : DlgBase
     public RoleData m_RoleData = new RoleData();
 
     public RankDlgContainer m_RankDlgContainer;
-    public RankDlgDailyContainer m_RankDlgDailyContainer;
+    public RankDlgContainer m_RankDlgDailyContainer;
     public GameObject m_goTitle;
     public GameObject m_goDailyTitle;
     public GameObject m_goTotalTitle;

@@ -106,6 +106,7 @@ public class Role : MonoBehaviour
 		Sliping,	//推动
 		Turning,	//反弹
 		Boreing,	//卡住
+		Transparent,	//透明
 		Death	//死亡
 	}
 	//初始化

@@ -2,7 +2,6 @@ using UnityEngine;
 using System;
 using System.Collections;
 
-using bombServer;
 using com.nz;
 using com.obsarix.proto;
 

@@ -10,11 +10,13 @@ public class ServerSend
     /// <summary>
     /// Only login uses this enum, and its key is the member name, not the number.
     /// </summary>
-    public enum MultResp : int
+    public enum MultResp : byte
     {
-        InitServer = 1000,
+        InitServer = MsgType.CONNECTION,
 
-        login = 1001,
+        login = MsgType.ROOM_JOIN,
+        CONNECT_FAIL = MsgType.CONNECTION_LOST, msgLogin = MsgType.LOGIN, msgLogin_Fail = MsgType.LOGIN_ERROR,
+        BaseInfoResp = MsgType.BASE_INFO, GetEquipResp = MsgType.GET_EQUIP, GetShopItemListResp = MsgType.GETSHOPITEMLIST,
     }
 
     public void InitServer(string ip, int port)
@@ -25,7 +27,7 @@ public class ServerSend
     public void login(string name, string token)
     {
         MainSeverCOM.getInstance().server.login(name, token);
-        // Key is the text "login", not "1001", so the reply side must reset with "login". It waits
+        // Key is the text "login", not "6", so the reply side must reset with "login". It waits
         // 12 seconds instead of the usual 3.
         ServerTimeout.SetTimeout(ServerSend.MultResp.login.ToString(), 12);
     }

@@ -1,13 +1,9 @@
 using UnityEngine;
-using Com.Bomb;
 using com.nz;
 using com.obsarix.proto;
-using bombgameclient;
 using System;
 using System.Collections;
 using System.Collections.Generic;
-using NZFrame.Network.Bomb;
-using com.net.analyzer;
 using System.Net.Sockets;
 
 /// <summary>

@@ -97,7 +97,7 @@ public class ShareLis : MonoBehaviour
         switch (cmd)
         {
             // A coin note and a money refresh appear only when the award is positive.
-            case (byte)CommandID.USERSHAREAWARD:
+            case MsgType.USERSHAREAWARD:
                 UserShareAwardResp InfoResp = aa as UserShareAwardResp;
                 print(InfoResp.money);
                 if (InfoResp.money > 0)

@@ -366,7 +366,7 @@ public class StoreDlg : DlgBase
 
         switch (cmd)
         {
-            case (byte)CMD.BUY_DAOJU:
+            case MsgType.BUY_DAOJU:
                 com.obsarix.proto.BuyDaojuResp ob0x0E_buydaoju = data as com.obsarix.proto.BuyDaojuResp;
                 print(ob0x0E_buydaoju.ErrNO);
                 if (ob0x0E_buydaoju.ErrNO == 0)
@@ -409,7 +409,7 @@ public class StoreDlg : DlgBase
                     StepSaveLog.Record(Global.SaveStep.StoreBuy_Click);
                 }
                 break;
-            case (byte)CMD.GET_DAOJU:
+            case MsgType.GET_DAOJU:
                 com.obsarix.proto.GetDaojuResp ob0x0F_daoju = data as com.obsarix.proto.GetDaojuResp;
                 print(ob0x0F_daoju.num);
                 Global.getInstance().GetRoleProp(ob0x0F_daoju);
@@ -418,12 +418,12 @@ public class StoreDlg : DlgBase
                 // earlier rebuild kept the old handler.
                 m_StoreObjContainer.OnPress = new UIEventListener.BoolDelegate(OnPress);
                 break;
-            case (byte)CMD.GET_EQUIP:
+            case MsgType.GET_EQUIP:
                 com.obsarix.proto.GetEquipResp ob0x12_GetEquipResp = data as com.obsarix.proto.GetEquipResp;
                 Global.getInstance().GetEquip(ob0x12_GetEquipResp);
                 RefreshStoreList();
                 break;
-            case (byte)CMD.GET_USER_MONEY:
+            case MsgType.GETUSERMONEY:
                 com.obsarix.proto.GetUserMoneyResp ob0x24_getusermoney = data as com.obsarix.proto.GetUserMoneyResp;
 
                 Global.getInstance().RoleData.Money = ob0x24_getusermoney.money;

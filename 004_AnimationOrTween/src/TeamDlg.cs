@@ -429,7 +429,7 @@ public class TeamDlg : DlgBase
 
         switch (cmd)
         {
-            case (byte)MainSeverCmd.GET_TEAMS_RESP:
+            case MsgType.GET_TEAMS:
                 {
                     com.obsarix.proto.GetTeamResq realData =
                          data as com.obsarix.proto.GetTeamResq;
@@ -466,7 +466,7 @@ public class TeamDlg : DlgBase
 
                 }
                 break;
-            case (byte)MainSeverCmd.GET_TEAM_INFO_RESP:
+            case MsgType.GET_TEAMINFO:
                 {
                     com.obsarix.proto.GetTeamInfoResp realData =
                         data as com.obsarix.proto.GetTeamInfoResp;
@@ -488,7 +488,7 @@ public class TeamDlg : DlgBase
                     }
                 }
                 break;
-            case (byte)MainSeverCmd.GET_TEAM_USER_RESP:
+            case MsgType.GET_TEAMUSER:
                 {
                     com.obsarix.proto.GetTeamUserResp realData = data as com.obsarix.proto.GetTeamUserResp;
 					print(realData.users.Count);
@@ -514,7 +514,7 @@ public class TeamDlg : DlgBase
                     m_TeamInfoDlgContainer.RefreshPage(Global.GetPageInFormat(realData.totalNum, m_TeamMemberServerPage.PageLen, m_TeamMemberServerPage.CurPage));
                 }
                 break;
-            case (byte)MainSeverCmd.CREATE_TEAM_RESP:
+            case MsgType.CREATE_TEAM:
                 {
                     com.obsarix.proto.CreateTeamResp realData = data as com.obsarix.proto.CreateTeamResp;
                     print(realData.ErrNO);
@@ -537,7 +537,7 @@ public class TeamDlg : DlgBase
                     }
                 }
                 break;
-            case (byte)MainSeverCmd.EXIT_TEAM_RESP:
+            case MsgType.QUIT_TEAM:
                 {
                     com.obsarix.proto.ExitTeamResp realData = data as com.obsarix.proto.ExitTeamResp;
                     print(realData.ErrNO);
@@ -558,7 +558,7 @@ public class TeamDlg : DlgBase
                     UpdateAllDlgs();
                 }
                 break;
-            case (byte)MainSeverCmd.JOIN_TEAM_RESP:
+            case MsgType.JOIN_TEAM:
                 {
                     com.obsarix.proto.JoinTeamResp realData = data as com.obsarix.proto.JoinTeamResp;
                     print(realData.ErrNO);
@@ -590,7 +590,7 @@ public class TeamDlg : DlgBase
 
                 }
                 break;
-            case (byte)MainSeverCmd.KICK_TEAM_USER_RESP:
+            case MsgType.KICK_TEAMUSER:
                 {
                     com.obsarix.proto.KickTeamUserResp realData = data as com.obsarix.proto.KickTeamUserResp;
                     print(realData.ErrNO);
@@ -604,7 +604,7 @@ public class TeamDlg : DlgBase
                     }
                 }
                 break;
-            case (byte)MainSeverCmd.FIND_TEAM_RESP:
+            case MsgType.FIND_TEAM:
                 {
                     com.obsarix.proto.FindTeamResp realData = data as com.obsarix.proto.FindTeamResp;
 

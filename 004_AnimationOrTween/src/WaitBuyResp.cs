@@ -55,7 +55,7 @@ public class WaitBuyResp : MonoBehaviour
 
         switch (cmd)
         {
-            case (byte)CMD.CHECK_ORDER:
+            case MsgType.CHECKORDER:
                 com.obsarix.proto.CheckOrderResp ob0x26_check = data as com.obsarix.proto.CheckOrderResp;
 
                 print(ob0x26_check.errno);
