@@ -11,7 +11,6 @@ namespace UnityEngine
         internal bool activeSelfFlag = true, dontDestroy;
         readonly Transform m_Transform;
 
-        public GameObject() : this("New Game Object") { }
         public GameObject(string name) : this(name, true) { }
         internal GameObject(string name, bool register)
         {

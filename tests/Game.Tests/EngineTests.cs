@@ -3,7 +3,6 @@
 using UnityEngine;
 using Xunit;
 
-[Collection("Engine")]
 public class EngineTests
 {
     public EngineTests() { EngineHost.Reset(); }
