@@ -1,180 +1,215 @@
 using System;
+using System.Collections;
+using System.Collections.Concurrent;
 using System.Collections.Generic;
+using System.Linq;
 using System.Net;
 using System.Net.Sockets;
 using System.Text;
-using System.Threading;
+using System.Threading.Tasks;
 using com.nz;
 using com.nz.sfs;
 using com.obsarix.proto;
-using Sfs2X.Entities.Data;
+using UnityEngine;
 using Xunit;
 
-// The network layer against a small peer on 127.0.0.1 playing the server's side of the wire.
-// (Written against MainServer/GameServer/UDPSocket directly while 004 is out of the build.)
+// The network layer as the screens use it: LoginSeverCOM, ServerMng/ServerSend over MainSeverCOM,
+// GameRoomCommunication over GameServerCOM, pumped by the COM components' FixedUpdate on the engine
+// stand-in, against a small peer on 127.0.0.1 playing the server's side of the wire.
 [CollectionDefinition("Network", DisableParallelization = true)]
 public class NetworkCollection { }
+
+// What runs GameRoomCommunication's coroutines, as GameFunction does in SceneMain.
+public class MatchHost : MonoBehaviour { }
 
 [Collection("Network")]
 public class NetworkTests
 {
-    static void Pump(Action update, Func<bool> done)
+    public NetworkTests() { EngineHost.Reset(); }
+
+    // A server on 127.0.0.1: takes one client, keeps the last body of each request command and
+    // writes back the frames answer gives for it.
+    sealed class Peer : IDisposable
     {
-        DateTime end = DateTime.UtcNow.AddSeconds(5);
-        while (!done() && DateTime.UtcNow < end) { update(); Thread.Sleep(5); }
-        Assert.True(done(), "timed out");
+        readonly TcpListener listener = new TcpListener(IPAddress.Loopback, 0);
+        TcpClient client;
+        public readonly ConcurrentDictionary<string, byte[]> Got = new ConcurrentDictionary<string, byte[]>();
+        public int Port { get { return ((IPEndPoint)listener.LocalEndpoint).Port; } }
+
+        public Peer(Func<string, byte[], byte[][]> answer)
+        {
+            listener.Start();
+            Task.Run(() =>
+            {
+                client = listener.AcceptTcpClient();
+                NetworkStream s = client.GetStream();
+                string cmd;
+                byte[] body;
+                while (Frame.Read(s, out cmd, out body))
+                {
+                    Got[cmd] = body;
+                    foreach (byte[] f in answer(cmd, body)) s.Write(f, 0, f.Length);
+                }
+            });
+        }
+
+        public void Dispose() { listener.Stop(); if (client != null) client.Close(); }
     }
 
-    static void Write(NetworkStream s, string cmd, byte[] body)
+    static byte[] Reply(string cmd, object body = null)
     {
-        byte[] f = Frame.Pack(cmd, body);
-        s.Write(f, 0, f.Length);
+        return Frame.Pack(cmd, body as byte[] ?? (body == null ? null : ProtobufUtility.GetByteFromProtoBuf(body)));
     }
 
-    static byte[] Read(NetworkStream s, string expectCmd)
+    static byte[] Text(string s) { return Encoding.UTF8.GetBytes(s); }
+
+    static int ClosedPort()
     {
-        string cmd;
-        byte[] body;
-        Assert.True(Frame.Read(s, out cmd, out body));
-        Assert.Equal(expectCmd, cmd);
-        return body;
+        var l = new TcpListener(IPAddress.Loopback, 0);
+        l.Start();
+        int port = ((IPEndPoint)l.LocalEndpoint).Port;
+        l.Stop();
+        return port;
     }
 
-    static List<T> Listen<T>(out EventManager.EventDelegate<T> h) where T : com.nz.EventArgs
+    // GameFunction's way into a match: connect, log in to the room, wait for the GameInfo.
+    static IEnumerator EnterRoom(MonoBehaviour host, GameRoomCommunication room)
     {
-        var list = new List<T>();
-        h = e => list.Add(e);
-        EventManager.Instance.AddListener(h);
-        return list;
+        yield return host.StartCoroutine(room.Communication());
+        yield return host.StartCoroutine(room.Login("p1", "tok", "room001"));
+        yield return host.StartCoroutine(room.GetGameInfo());
     }
 
     [Fact]
-    public void LoginServerReplyIsRaisedAsCmd3()
+    public void LoginServerReplyReachesTheListenerAsCmd3()
     {
-        using var peer = new UdpClient(new IPEndPoint(IPAddress.Loopback, 0));
-        peer.Client.ReceiveTimeout = 5000;
-        int port = ((IPEndPoint)peer.Client.LocalEndPoint).Port;
-        var events = Listen<ServerEventArgs>(out var h);
-        var sock = new UDPSocket("127.0.0.1", port);
+        using var udp = new UdpClient(new IPEndPoint(IPAddress.Loopback, 0));
+        udp.Client.ReceiveTimeout = 5000;
+        Task<string> request = Task.Run(() =>
+        {
+            IPEndPoint from = null;
+            string text = Encoding.UTF8.GetString(udp.Receive(ref from));
+            byte[] reply = Text("0:127.0.0.1:9933:tok");
+            udp.Send(reply, reply.Length, from);
+            return text;
+        });
+        var events = new List<ServerEventArgs>();
+        EventManager.EventDelegate<ServerEventArgs> h = e => events.Add(e);
+        // as Login.LoginUid does
+        LoginSeverCOM.getInstance().InitServer();
+        LoginSeverCOM.getInstance().AddEventListen(h);
         try
         {
-            sock.connect("0", "p1", "pw");
-            IPEndPoint from = null;
-            Assert.Equal("0\np1\npw", Encoding.UTF8.GetString(peer.Receive(ref from)));
-            byte[] reply = Encoding.UTF8.GetBytes("0:127.0.0.1:9933:tok");
-            peer.Send(reply, reply.Length, from);
+            LoginSeverCOM.getInstance().login("p1", "pw", "127.0.0.1", ((IPEndPoint)udp.Client.LocalEndPoint).Port);
 
-            Pump(sock.Update, () => events.Count >= 2);
-            Assert.Equal(ServerEventArgs.Event.CONNECT, events[0].cmd);
-            Assert.Equal(3, events[1].cmd);
+            Assert.True(EngineHost.RunUntil(() => events.Count >= 2, 5));
+            Assert.Equal("0\np1\npw", request.Result);
+            Assert.Equal(new byte[] { ServerEventArgs.Event.CONNECT, 3 }, events.Select(e => e.cmd).ToArray());
             Assert.Equal("0:127.0.0.1:9933:tok", events[1].data);
         }
-        finally { EventManager.Instance.RemoveListener(h); sock.Closed(); }
+        finally
+        {
+            LoginSeverCOM.getInstance().RemoveEventListen(h);
+            LoginSeverCOM.getInstance().DisConnect();
+        }
     }
 
     [Fact]
-    public void MainServerLogsInAndAnswersRequestWithReplyClass()
+    public void ServerSendRequestIsAnsweredToTheScreenHandlerWithItsReplyClass()
     {
-        var listener = new TcpListener(IPAddress.Loopback, 0);
-        listener.Start();
-        var events = Listen<MServerEventArgs>(out var h);
-        var server = new MainServer("127.0.0.1", ((IPEndPoint)listener.LocalEndpoint).Port);
+        using var peer = new Peer((cmd, body) =>
+        {
+            if (cmd == "1") return new[] { Reply("1", Text("u7\nat9")), Reply("6") };
+            if (cmd != ProtoType.GET_TEAMS.ToString()) return new byte[0][];
+            var teams = new GetTeamResq { totalNum = 1 };
+            teams.teams.Add(new TeamInfo { tid = 5, name = "red" });
+            return new[] { Reply(MsgType.GET_TEAMS.ToString(), teams) };
+        });
+        var events = new List<MServerEventArgs>();
+        // as Login.ConnectMainServer and TeamDlg do: the screen's handler first, then the address
+        GameObject screen = new GameObject("TeamDlg");
+        ServerMng.instance.Add(screen, e => events.Add(e));
+        ServerMng.Send.InitServer("127.0.0.1", peer.Port);
         try
         {
-            server.Start();
-            using var peer = listener.AcceptTcpClient();
-            peer.ReceiveTimeout = 5000;
-            var s = peer.GetStream();
-            Pump(server.Update, () => events.Count >= 1);
-            Assert.Equal(MsgType.CONNECTION, events[0].cmd);
+            Assert.True(EngineHost.RunUntil(() => events.Count >= 1, 5));
+            ServerMng.Send.login("p1", "tok");
+            Assert.True(EngineHost.RunUntil(() => events.Count >= 3, 5));
+            ServerMng.Send.getTeams(2, 6);
+            Assert.True(EngineHost.RunUntil(() => events.Count >= 4, 5));
 
-            server.login("p1", "tok");
-            // the wire frame as CONVENTIONS.md gives it: [int32 big-endian N][k][command][body]
-            byte[] raw = new byte[12];
-            for (int n = 0; n < raw.Length; ) n += s.Read(raw, n, raw.Length - n);
-            Assert.Equal(new byte[] { 0, 0, 0, 8, 1, (byte)'1' }, raw[..6]);
-            Assert.Equal("p1\ntok", Encoding.UTF8.GetString(raw, 6, 6));
-            Write(s, "1", Encoding.UTF8.GetBytes("u7\nat9"));
-            Write(s, "6", new byte[0]);
-
-            server.getFriends(123456789012L, 0, 9);
-            var req = ProtobufUtility.DeserializeProtobuf<GetFriendReq>(Read(s, "9"));
-            Assert.Equal(new long[] { 123456789012L, 0, 9 }, new long[] { req.rid, req.startNum, req.endNum });
-            var resp = new GetFriendResp { totalNum = 1 };
-            resp.users.Add(new FriendInfo { rid = 5, name = "f" });
-            Write(s, "19", ProtobufUtility.GetByteFromProtoBuf(resp));
-
-            Pump(server.Update, () => events.Count >= 4);
-            Assert.Equal(new byte[] { 3, 1, 6, 19 }, events.ConvertAll(e => e.cmd).ToArray());
-            var login = (SFSObject)events[1].data;
-            Assert.Equal("u7", login.GetUtfString("uid"));
-            Assert.Equal("at9", login.GetUtfString("access_token"));
-            Assert.True(server.isLogin);
-            Assert.Equal("f", ((GetFriendResp)events[3].data).users[0].name);
+            Assert.Equal(new byte[] { 3, 1, 6, 23 }, events.Select(e => e.cmd).ToArray());
+            Assert.Equal("p1\ntok", Encoding.UTF8.GetString(peer.Got["1"]));
+            Assert.True(MainSeverCOM.getInstance().server.isLogin);
+            var req = ProtobufUtility.DeserializeProtobuf<GetTeamReq>(peer.Got["13"]);
+            Assert.Equal(new[] { 2, 6 }, new[] { req.startNum, req.endNum });
+            Assert.Equal("red", ((GetTeamResq)events[3].data).teams[0].name);
         }
-        finally { EventManager.Instance.RemoveListener(h); server.quit(); listener.Stop(); }
+        finally { Application.Quit(); }   // ServerMng's way out: stops listening, closes the server
     }
 
     [Fact]
-    public void GameServerRaisesGameInfoAndOneEventPerMsgInfo()
+    public void GameMsgRespArrivesAsOneMsgInfoEachInTheRoomQueue()
     {
-        var listener = new TcpListener(IPAddress.Loopback, 0);
-        listener.Start();
-        var events = Listen<GServerEventArgs>(out var h);
-        var server = new GameServer("127.0.0.1", ((IPEndPoint)listener.LocalEndpoint).Port);
+        using var peer = new Peer((cmd, body) =>
+        {
+            switch (cmd)
+            {
+            case "J": return new[] { Reply("1"), Reply("6", Text("0")), Reply("56") };
+            case "G": return new[] { Reply("50", new GetGameInfoResp { type = 1, msg1 = new GameInfo1Msg { uid = 3, team = 2, mapID = "m1" } }) };
+            case "P":
+                // relays the move to the room, then ends the match
+                var move = ProtobufUtility.DeserializeProtobuf<SetUserPosReq>(body);
+                var msgs = new GameMsgResp { num = 2 };
+                msgs.msgs.Add(new MsgInfo { type = 1, posMsgData = new SetPosMsg { uid = 3, pos = move.pos, dir = move.dir, time = move.time } });
+                msgs.msgs.Add(new MsgInfo { type = 18, gameResultData = new GameResultMsg { win = 1 } });
+                return new[] { Reply("51", msgs) };
+            default: return new byte[0][];
+            }
+        });
+        Global.GameServerIP = "127.0.0.1";
+        Global.GameServerPort = peer.Port;
+        var room = new GameRoomCommunication();
+        MatchHost host = new GameObject("GameFunction").AddComponent<MatchHost>();
         try
         {
-            server.Start();
-            using var peer = listener.AcceptTcpClient();
-            peer.ReceiveTimeout = 5000;
-            var s = peer.GetStream();
-            Pump(server.Update, () => events.Count >= 1);
+            host.StartCoroutine(EnterRoom(host, room));
+            Assert.True(EngineHost.RunUntil(() => room.gameInfo != null, 5));
+            Assert.Equal(2, room.gameInfo.mainUserTeam);
+            Assert.True(room.isReady);
 
-            server.login("p1", "tok", "room001");
-            Assert.Equal("p1\ntok\nroom001", Encoding.UTF8.GetString(Read(s, "J")));
-            Write(s, "1", new byte[0]);
-            Write(s, "6", Encoding.UTF8.GetBytes("0"));
-            Write(s, "56", new byte[0]);
-            var info = new GameInfo1Msg { uid = 3, team = 2, mapID = "m1", roomCreateTime = 1700000000123L };
-            info.nodes.Add(new NodeInfo { nodeId = 12, life = 3 });
-            Write(s, "50", ProtobufUtility.GetByteFromProtoBuf(new GetGameInfoResp { type = 1, msg1 = info }));
-            var msgs = new GameMsgResp { num = 2 };
-            msgs.msgs.Add(new MsgInfo { type = 1, posMsgData = new SetPosMsg { uid = 3, pos = 45 } });
-            msgs.msgs.Add(new MsgInfo { type = 18, gameResultData = new GameResultMsg { win = 1 } });
-            Write(s, "51", ProtobufUtility.GetByteFromProtoBuf(msgs));
-
-            server.setUserPos(46, 987654321012L, 3);
-            var pos = ProtobufUtility.DeserializeProtobuf<SetUserPosReq>(Read(s, "P"));
-            Assert.Equal(new long[] { 46, 987654321012L, 3 }, new long[] { pos.pos, pos.time, pos.dir });
-
-            Pump(server.Update, () => events.Count >= 7);
-            Assert.Equal(new byte[] { 3, 1, 6, 56, 50, 51, 51 }, events.ConvertAll(e => e.cmd).ToArray());
-            Assert.Equal(0, (int)events[2].data);
-            var g = (GameInfo)events[4].data;
-            Assert.Equal(2, g.mainUserTeam);
-            Assert.Equal(1700000000123L, g.roomTime);
-            Assert.Equal(12, g.nodes[0].nodeId);
-            Assert.Equal(45, ((MsgInfo)events[5].data).posMsgData.pos);
-            Assert.Equal(1, ((MsgInfo)events[6].data).gameResultData.win);
+            room.SetUserPos(46, 987654321012L, 3);
+            Assert.True(EngineHost.RunUntil(() => room.msgInfoQueue.Count >= 2, 5));
+            MsgInfo[] got = room.msgInfoQueue.ToArray();
+            Assert.Equal(new[] { 46L, 3, 987654321012L }, new[] { got[0].posMsgData.pos, got[0].posMsgData.dir, got[0].posMsgData.time });
+            Assert.Equal(1, got[1].gameResultData.win);
         }
-        finally { EventManager.Instance.RemoveListener(h); server.quit(); listener.Stop(); }
+        finally
+        {
+            room.RemoveEventListen();
+            room.Quit();
+        }
     }
 
     [Fact]
-    public void RefusedConnectionIsRaisedAsConnectionLost()
+    public void RefusedConnectionIsEvent4AndEndsTheRoomWait()
     {
-        var listener = new TcpListener(IPAddress.Loopback, 0);
-        listener.Start();
-        int port = ((IPEndPoint)listener.LocalEndpoint).Port;
-        listener.Stop();
-        var events = Listen<MServerEventArgs>(out var h);
-        var server = new MainServer("127.0.0.1", port);
+        Global.GameServerIP = "127.0.0.1";
+        Global.GameServerPort = ClosedPort();
+        var room = new GameRoomCommunication();
+        MatchHost host = new GameObject("GameFunction").AddComponent<MatchHost>();
         try
         {
-            server.Start();
-            Pump(server.Update, () => events.Count >= 1);
-            Assert.Equal(MsgType.CONNECTION_LOST, events[0].cmd);
+            host.StartCoroutine(room.Communication());
+            // well before Communication's own 10 s timeout
+            Assert.True(EngineHost.RunUntil(() => room.isError, 5));
+            Assert.False(room.isConn);
+            Assert.Equal(new[] { "链接失败" }, room.tipsQueue.ToArray());
         }
-        finally { EventManager.Instance.RemoveListener(h); server.quit(); }
+        finally
+        {
+            room.RemoveEventListen();
+            room.Quit();
+        }
     }
 }
