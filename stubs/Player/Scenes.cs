@@ -1,0 +1,290 @@
+// Stand-in for the game's scenes and prefabs, which are not in the repository (not the real
+// scene files): each scene is its root controllers, their inspector fields filled with child
+// objects named after the field, each carrying a component of the field's type, as the scene
+// would hold them; prefabs are made the same way.
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.Reflection;
+using UnityEngine;
+using Object = UnityEngine.Object;
+
+public static class Scenes
+{
+    // Scene name -> its root controllers, each on a root object named after its class.
+    static readonly Dictionary<string, Type[]> Controllers = new Dictionary<string, Type[]>
+    {
+        { "loading", new[] { typeof(InitLoad), typeof(Loading) } },
+        { "Login", new[] { typeof(Login) } },
+        { "MainMenu", new[] { typeof(MainMenu) } },
+        { "Store", new[] { typeof(StoreDlg) } },
+        { "Team", new[] { typeof(TeamDlg) } },
+        { "Rank", new[] { typeof(RankDlg) } },
+        { "RoleInfo", new[] { typeof(RoleInfoDlg) } },
+        { "RoleSetting", new[] { typeof(RoleSettingDlg) } },
+        { "Battle", new[] { typeof(BattleRoleSettingDlg), typeof(BattleDlg) } },
+        { "Adventure", new[] { typeof(AdventureMng) } },
+        { "SceneMain", new[] { typeof(GameFunction) } },
+    };
+
+    // Objects the code finds by name (GameObject.Find) in one scene, besides "UI Root (2D)/Camera"
+    // that every scene has.
+    static readonly Dictionary<string, string[]> Named = new Dictionary<string, string[]>
+    {
+        { "SceneMain", new[] { "Flags", "Coms", "Blocks", "Booms", "Vortexs", "Hubs", "Outsides", "Tools",
+            "Tiles", "Props", "Players", "HomePoints", "Explosions", "Waters", "Obstacles", "Effects" } },
+    };
+
+    // Fields whose declared type is a base class: the class the scene puts there.
+    static readonly Dictionary<string, Type> FieldTypes = new Dictionary<string, Type>
+    {
+        { "Login.m_QuickLoginDlg", typeof(Login_uid_Dlg) },
+        { "Login.m_Login360Dlg", typeof(Login_360_Dlg) },
+        { "Login.m_Login91Dlg", typeof(Login_91_Dlg) },
+        { "Login.m_LoginDangLeDlg", typeof(Login_DangLe_Dlg) },
+        { "RoleSettingDlg.m_goProp", typeof(RoleSettingPropDlg) },
+    };
+
+    // GameObject fields used as Instantiate sources whose name does not say so, and prefab
+    // fields whose copies the code reads as another class than the field's name gives.
+    static readonly Dictionary<string, Type> Prefabs = new Dictionary<string, Type>
+    {
+        { "MainMenu.m_goPublicNoteDlg", typeof(PublicNoteDlg) },
+        { "MainMenu.m_prefabPrice", typeof(PriceDlg) },
+        { "RankDlg.m_prefabInfoDlg", typeof(RoleInfoDlg) },
+        { "TeamDlg.m_prefabInfoDlg", typeof(RoleInfoDlg) },
+        { "SideDlg.m_prefabInfoDlg", typeof(RoleInfoDlg) },
+        { "AdventureMng.m_profabAdventureMistGift", typeof(AdventureMistGiftContainer) },
+        { "GiftLis.m_profabAdventureMistGift", typeof(AdventureMistGiftContainer) },
+        { "StoreObjContainer.m_prefabObjItem", typeof(SellObjItem) },
+        { "BuyObjContainer.m_prefabObjItem", typeof(BuyObjItem) },
+        { "RankDlgContainer.m_prefabObjItem", typeof(RankDlgItem) },
+        { "ServerInfoContainer.m_prefabObjItem", typeof(ServerInfoItem) },
+        { "SideMsgContainer.m_prefabObjItem", typeof(SideMsgItem) },
+        { "SideTeamMemberContainer.m_prefabObjItem", typeof(SideTeamMemberItem) },
+        { "TeamContainer.m_prefabObjItem", typeof(TeamItem) },
+        { "TeamMemberContainer.m_prefabObjItem", typeof(TeamMemberItem) },
+        { "TeamMemberContainer.m_prefabObjItemOwn", typeof(TeamOwnMemberItem) },
+        { "TeamSignContainer.m_prefabObjItem", typeof(TeamSignItem) },
+        { "StoreBuyExDlg.m_prefabBuyItem", typeof(StoreBuyExItem) },
+        { "GameFunction.comObject", typeof(Com) },
+        { "GameFunction.booms", typeof(Boom) },
+        { "GameFunction.vortexObject", typeof(Vortex) },
+        { "GameFunction.toolObject", typeof(ToolAttr) },
+        { "GameFunction.messageObject", typeof(MessageShow) },
+        { "ComAI.booms", typeof(Boom) },
+    };
+
+    // Components an object's own code, or its container's, takes from its object (GetComponent).
+    static readonly Dictionary<Type, Type[]> Companions = new Dictionary<Type, Type[]>
+    {
+        { typeof(DlgBase), new[] { typeof(TweenScale) } },
+        { typeof(AdventureBtn), new[] { typeof(DragPanelContents) } },
+        { typeof(AdventureDetailGift), new[] { typeof(TweenAlpha) } },
+        { typeof(AdventureMng), new[] { typeof(TweenPosition) } },
+        { typeof(SideDlg), new[] { typeof(TweenPosition) } },
+        { typeof(ArmChooseContainer), new[] { typeof(UIGrid) } },
+        { typeof(EqmChooseContainer), new[] { typeof(UITable) } },
+        { typeof(EqmItem), new[] { typeof(TweenScale), typeof(DragDropSurface) } },
+        { typeof(ObjItem), new[] { typeof(DragDropSurface) } },
+        { typeof(RankHouse), new[] { typeof(TweenRotation) } },
+        { typeof(ComAI), new[] { typeof(Com) } },
+        { typeof(CusColorSky), new[] { typeof(MeshFilter) } },
+        { typeof(GhostMove), new[] { typeof(UISpriteAnimation) } },
+        { typeof(McMove), new[] { typeof(UISpriteAnimation) } },
+        { typeof(SimpleAnimMng), new[] { typeof(UISpriteAnimation) } },
+        { typeof(LanguageSelection), new[] { typeof(UIPopupList) } },
+        { typeof(StrShowCus), new[] { typeof(UILabel) } },
+        { typeof(UITextureCus), new[] { typeof(UITexture) } },
+        { typeof(ShowSpeed), new[] { typeof(TextMesh) } },
+        { typeof(TextBluePoint), new[] { typeof(TextMesh) } },
+        { typeof(TextRedPoint), new[] { typeof(TextMesh) } },
+        { typeof(TextBoomCarry), new[] { typeof(TextMesh) } },
+        { typeof(TextBoomNumUsed), new[] { typeof(TextMesh) } },
+        { typeof(TextBoomPow), new[] { typeof(TextMesh) } },
+        { typeof(TextDieVal), new[] { typeof(TextMesh) } },
+        { typeof(TextHelpVal), new[] { typeof(TextMesh) } },
+        { typeof(TextInvincible), new[] { typeof(TextMesh) } },
+        { typeof(TextKillVal), new[] { typeof(TextMesh) } },
+        { typeof(TextPlayerSpeed), new[] { typeof(TextMesh) } },
+    };
+
+    // Prefabs the code loads by name (Resources.Load).
+    static readonly Dictionary<string, Type> Resources = new Dictionary<string, Type>
+    {
+        { "CommConfirmDlg", typeof(CommConfirmDlg) },
+    };
+
+    // Fields a scene leaves empty because the class fills them itself.
+    static readonly HashSet<string> Empty = new HashSet<string> { "UIButtonColor.tweenTarget" };
+
+    // Tags the code looks objects up by: field -> tag of the object put there.
+    static readonly Dictionary<string, string> Tags = new Dictionary<string, string>
+    {
+        { "InitLoad.m_slServerCom", "ServerCOM" },
+    };
+
+    const int Depth = 8;          // levels of inspector fields filled below a root controller
+    const int ArrayLength = 5;    // elements made for an array or list field the code leaves empty
+
+    static GameObject m_Resources;    // inactive root holding the prefabs Resources.Load gives
+    static GameObject m_Holder;       // where prefabs made now go: the scene's own, or m_Resources
+    static readonly Dictionary<string, GameObject> m_Loaded = new Dictionary<string, GameObject>();
+
+    public static void Install()
+    {
+        EngineHost.LoadScene = Load;
+        EngineHost.LoadPrefab = LoadPrefab;
+    }
+
+    static void Load(string scene)
+    {
+        Console.WriteLine("== scene " + scene);
+        Type[] controllers;
+        if (!Controllers.TryGetValue(scene, out controllers))
+        {
+            Console.WriteLine("== no scene named " + scene);
+            return;
+        }
+        GameObject uiRoot = new GameObject("UI Root (2D)");
+        new GameObject("Camera").AddComponent<Camera>().transform.parent = uiRoot.transform;
+        string[] names;
+        if (Named.TryGetValue(scene, out names))
+        {
+            foreach (string name in names) new GameObject(name);
+        }
+        // A scene's prefabs sit under an inactive root, so they run only as copies.
+        m_Holder = new GameObject("(prefabs)");
+        m_Holder.SetActive(false);
+        // Built inactive and switched on together, so every field is set before any Awake runs.
+        var roots = new List<GameObject>();
+        foreach (Type type in controllers)
+        {
+            GameObject go = new GameObject(type.Name);
+            go.SetActive(false);
+            Fill(Add(go, type), 1);
+            roots.Add(go);
+        }
+        foreach (GameObject go in roots) go.SetActive(true);
+    }
+
+    static Object LoadPrefab(string name)
+    {
+        GameObject prefab;
+        Type type;
+        if (m_Loaded.TryGetValue(name, out prefab) || !Resources.TryGetValue(name, out type)) return prefab;
+        if (m_Resources == null)
+        {
+            m_Resources = new GameObject("(Resources)");
+            m_Resources.SetActive(false);
+            Object.DontDestroyOnLoad(m_Resources);
+        }
+        GameObject sceneHolder = m_Holder;
+        m_Holder = m_Resources;
+        prefab = new GameObject(name);
+        prefab.transform.parent = m_Resources.transform;
+        Fill(Add(prefab, type), 1);
+        m_Holder = sceneHolder;
+        m_Loaded[name] = prefab;
+        return prefab;
+    }
+
+    static Component Add(GameObject go, Type type)
+    {
+        Component c = go.GetComponent(type) ?? go.AddComponent(type);
+        foreach (var pair in Companions)
+        {
+            if (!pair.Key.IsAssignableFrom(type)) continue;
+            foreach (Type t in pair.Value)
+            {
+                if (go.GetComponent(t) == null) go.AddComponent(t);
+            }
+        }
+        return c;
+    }
+
+    static void Fill(Component owner, int depth)
+    {
+        if (depth > Depth) return;
+        for (Type t = owner.GetType(); t != null && t.Assembly != typeof(Object).Assembly; t = t.BaseType)
+        {
+            foreach (FieldInfo f in t.GetFields(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly))
+            {
+                if (!f.IsPublic && !f.IsDefined(typeof(SerializeField), false)) continue;
+                if (f.IsInitOnly || f.IsDefined(typeof(HideInInspector), false) || Empty.Contains(t.Name + "." + f.Name)) continue;
+                FillField(owner, f, depth);
+            }
+        }
+    }
+
+    static void FillField(Component owner, FieldInfo f, int depth)
+    {
+        string key = f.DeclaringType.Name + "." + f.Name;
+        Type type = f.FieldType;
+        Type element = type.IsArray ? type.GetElementType()
+            : type.IsGenericType && type.GetGenericTypeDefinition() == typeof(List<>) ? type.GetGenericArguments()[0] : null;
+        if (!typeof(Object).IsAssignableFrom(element ?? type)) return;
+        object value = f.GetValue(owner);
+        if (element == null)
+        {
+            if (value == null || (Object)value == null) f.SetValue(owner, Make(owner, key, f.Name, type, depth));
+            return;
+        }
+        // An array or list the code makes itself (new EqmItem[3]) is the code's to fill.
+        if (value != null) return;
+        IList list = type.IsArray ? Array.CreateInstance(element, ArrayLength) : (IList)Activator.CreateInstance(type);
+        for (int i = 0; i < ArrayLength; i++)
+        {
+            object item = Make(owner, key, f.Name + i, element, depth);
+            if (type.IsArray) list[i] = item; else list.Add(item);
+        }
+        f.SetValue(owner, list);
+    }
+
+    // What a field holds: a prefab, a scene object above the owner, a new child, or blank art.
+    static object Make(Component owner, string key, string name, Type type, int depth)
+    {
+        bool isComponent = typeof(Component).IsAssignableFrom(type);
+        if (!isComponent && type != typeof(GameObject) && type != typeof(Object)) return Art(type);
+        Type component;
+        bool isPrefab = Prefabs.TryGetValue(key, out component) || type == typeof(Object)
+            || name.IndexOf("prefab", StringComparison.OrdinalIgnoreCase) >= 0
+            || name.IndexOf("profab", StringComparison.OrdinalIgnoreCase) >= 0;
+        if (component == null && !FieldTypes.TryGetValue(key, out component)) component = ComponentFor(name, type);
+        if (typeof(MonoBehaviour).IsAssignableFrom(type) && !isPrefab)
+        {
+            // Controllers and dialogs a child points back at are the ones above it in the scene.
+            for (Transform p = owner.transform; p != null; p = p.parent)
+            {
+                Component above = p.GetComponent(type);
+                if (above != null && above != owner) return above;
+            }
+        }
+        GameObject go = new GameObject(name);
+        go.transform.parent = isPrefab ? m_Holder.transform : owner.transform;
+        string tag;
+        if (Tags.TryGetValue(key, out tag)) go.tag = tag;
+        if (component != null) Fill(Add(go, component), depth + 1);
+        return isComponent ? (object)go.GetComponent(type) : go;
+    }
+
+    // A component field holds its own class; a GameObject field named after a component class
+    // (m_goStoreBuyExDlg, m_prefabEqmItem) carries that class.
+    static Type ComponentFor(string name, Type type)
+    {
+        if (typeof(Component).IsAssignableFrom(type)) return type.IsAbstract || type == typeof(Transform) ? null : type;
+        string n = name.StartsWith("m_") ? name.Substring(2) : name;
+        foreach (string prefix in new[] { "prefab", "profab", "go" })
+        {
+            if (n.StartsWith(prefix, StringComparison.OrdinalIgnoreCase)) { n = n.Substring(prefix.Length); break; }
+        }
+        Type t = typeof(Login).Assembly.GetType(n);
+        return t != null && typeof(Component).IsAssignableFrom(t) ? t : null;
+    }
+
+    // Missing art (textures, sprites, sounds): the engine's blank placeholder.
+    static object Art(Type type)
+    {
+        return type.GetConstructor(Type.EmptyTypes) != null ? Activator.CreateInstance(type) : null;
+    }
+}
