@@ -75,7 +75,7 @@ public static class Player
     /// <summary>
     /// Runs one typed command; false for quit.
     /// </summary>
-    static bool Command(string line)
+    public static bool Command(string line)
     {
         string[] words = line.Trim().Split(new[] { ' ' }, 3, StringSplitOptions.RemoveEmptyEntries);
         if (words.Length == 0) return true;
