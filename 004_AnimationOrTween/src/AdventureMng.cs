@@ -670,7 +670,7 @@ public class AdventureMng : DraggablePanel
     }
 
     /// <summary>
-    /// Adds the fixed reward of the stage just unlocked to the mist gift popup, but only after a
+    /// Adds the fixed reward of the stage just cleared to the mist gift popup, but only after a
     /// new unlock has set the flag.
     /// </summary>
     void SetFixGiftForMist()
@@ -678,7 +678,7 @@ public class AdventureMng : DraggablePanel
         if (m_IsMistFixGifCanShow == false)
             return;
         m_IsMistFixGifCanShow = true;
-        GiftData gd = GetGiftData(m_LastUnlockLevel);
+        GiftData gd = GetGiftData(m_CurLevel);
         m_AdventureMistGiftContainer.SetFix(gd);
     }
 }

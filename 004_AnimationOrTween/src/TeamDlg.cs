@@ -334,6 +334,7 @@ public class TeamDlg : DlgBase
         if (m_uiSearchTeamNameInput.value == string.Empty)
         {
             m_ComNote.ShowNote("请写入战队名称", Global.UlColor.Yellow, 2.0f);
+            return;
         }
 
         ServerMng.Send.findTeam(m_uiSearchTeamNameInput.value);
@@ -379,7 +380,7 @@ public class TeamDlg : DlgBase
     private void GetTeams()
     {
 
-        m_TeamsServerPage.GetNextPage();
+        m_TeamsServerPage.GetCurPage();
     }
 
     void getTeamUser(int iStart, int iStop)
@@ -449,9 +450,9 @@ public class TeamDlg : DlgBase
                     }
                     print("totalNum=" + realData.totalNum);
 
-                    // An empty reply past the first page means the end was reached; the list stays
-                    // as shown and the page counter does not move.
-                    if (m_TeamsServerPage.CurPage != 0 && realData.teams.Count == 0)
+                    // An empty reply while teams remain means a page past the end was asked for; the
+                    // list stays as shown and the page counter does not move.
+                    if (m_TeamsServerPage.CurPage != 0 && realData.teams.Count == 0 && realData.totalNum > 0)
                     {
                         return;
                     }

@@ -2,13 +2,18 @@
 // the player loop in step with the clock, and passes on the player's input typed on standard input,
 // one command a line:
 //   send <object path> <method> [argument]   GameObject.SendMessage (a click, an NGUI event, a platform callback)
-//   type <object path> <text>                the text typed into the UIInput there
+//   type <object path> <text>                the text typed into the UIInput there, or the item
+//                                            chosen in the UIPopupList there
 //   key <KeyCode> [seconds]                  a key pressed, held for the seconds
 //   wait <seconds>                           let the game run
-//   show                                     the active objects, with label texts and sprite names
+//   show [object path]                       the active objects (all, or the one and those under it),
+//                                            with label texts, sprite names and world positions (if
+//                                            moved from their parent)
 //   quit                                     (also at the end of input)
-// Options: --login 91|uid|360|dangle (Global.LoginType; default the code's), --servers (start the
-// stand-in servers in this process; GAME_HOSTS then defaults to "*=127.0.0.1").
+// Options: --login 91|uid|360|dangle (Global.LoginType; default the code's), --no-guide (the build
+// setting Global.m_bForbitNewGuide: no tutorial), --servers (start the stand-in servers in this
+// process; GAME_HOSTS then defaults to "*=127.0.0.1"), --scene NAME (another first scene, such as
+// the developers' harnesses ServerTest and test).
 using System;
 using System.Collections.Concurrent;
 using System.Collections.Generic;
@@ -31,13 +36,16 @@ public static class Player
     public static int Main(string[] args)
     {
         bool servers = false;
+        string first = "loading";
         for (int i = 0; i < args.Length; i++)
         {
             if (args[i] == "--servers") servers = true;
             else if (args[i] == "--login" && i + 1 < args.Length && Logins.ContainsKey(args[i + 1])) Global.LoginType = Logins[args[++i]];
+            else if (args[i] == "--no-guide") Global.getInstance().m_bForbitNewGuide = true;
+            else if (args[i] == "--scene" && i + 1 < args.Length) first = args[++i];
             else
             {
-                Console.Error.WriteLine("usage: Player [--login 91|uid|360|dangle] [--servers]");
+                Console.Error.WriteLine("usage: Player [--login 91|uid|360|dangle] [--no-guide] [--servers] [--scene NAME]");
                 return 2;
             }
         }
@@ -49,7 +57,7 @@ public static class Player
         }
         // The scene table stands in for the scenes; the first scene is "loading".
         Scenes.Install();
-        Application.LoadLevel("loading");
+        Application.LoadLevel(first);
 
         var lines = new BlockingCollection<string>();
         var reader = new Thread(() =>
@@ -87,7 +95,9 @@ public static class Player
                     Send(Find(words[1]), words[2].Split(new[] { ' ' }, 2));
                     break;
                 case "type":
-                    Find(words[1]).GetComponent<UIInput>().value = words.Length > 2 ? words[2] : string.Empty;
+                    GameObject typed = Find(words[1]);
+                    if (typed.GetComponent<UIPopupList>() != null) typed.GetComponent<UIPopupList>().value = words.Length > 2 ? words[2] : string.Empty;
+                    else typed.GetComponent<UIInput>().value = words.Length > 2 ? words[2] : string.Empty;
                     break;
                 case "key":
                     KeyCode key = (KeyCode)Enum.Parse(typeof(KeyCode), words[1], true);
@@ -99,7 +109,8 @@ public static class Player
                     EngineHost.Run(float.Parse(words[1]));
                     break;
                 case "show":
-                    foreach (GameObject root in EngineHost.Roots) Show(root.transform, 0);
+                    if (words.Length > 1) Show(Find(words[1]).transform, 0);
+                    else foreach (GameObject root in EngineHost.Roots) Show(root.transform, 0);
                     break;
                 case "quit":
                     return false;
@@ -122,7 +133,8 @@ public static class Player
         return go;
     }
 
-    // The argument goes to the method as the type it takes: text, a number, or an object path.
+    // The argument goes to the method as the type it takes: text, a number, an object path, or "x,y"
+    // for a vector (a drag's delta).
     static void Send(GameObject go, string[] call)
     {
         if (call.Length == 1)
@@ -137,11 +149,19 @@ public static class Player
             {
                 if (m.Name != call[0] || m.GetParameters().Length != 1) continue;
                 Type p = m.GetParameters()[0].ParameterType;
-                argument = p == typeof(GameObject) ? Find(call[1]) : p == typeof(string) ? call[1] : Convert.ChangeType(call[1], p);
+                argument = p == typeof(GameObject) ? Find(call[1]) : p == typeof(string) ? call[1] : p == typeof(Vector2) ? Vector(call[1])
+                    : Convert.ChangeType(call[1], p);
                 break;
             }
         }
         go.SendMessage(call[0], argument);
+    }
+
+    // "x,y": a drag's delta
+    static Vector2 Vector(string text)
+    {
+        string[] xy = text.Split(',');
+        return new Vector2(float.Parse(xy[0]), float.Parse(xy[1]));
     }
 
     static void Show(Transform t, int indent)
@@ -150,8 +170,16 @@ public static class Player
         string line = new string(' ', indent * 2) + t.name;
         UILabel label = t.GetComponent<UILabel>();
         if (label != null) line += " \"" + label.text + "\"";
+        TextMesh mesh = t.GetComponent<TextMesh>();
+        if (mesh != null) line += " \"" + mesh.text + "\"";
+        UIToggle toggle = t.GetComponent<UIToggle>();
+        if (toggle != null) line += toggle.value ? " {on}" : " {off}";
+        UIPopupList list = t.GetComponent<UIPopupList>();
+        if (list != null) line += " <" + list.value + ">";
         UISprite sprite = t.GetComponent<UISprite>();
         if (sprite != null) line += " [" + sprite.spriteName + "]";
+        Vector3 p = t.position;
+        if (t.localPosition != Vector3.zero) line += string.Format(" @({0:0.#}, {1:0.#}, {2:0.#})", p.x, p.y, p.z);
         Console.WriteLine(line);
         for (int i = 0; i < t.childCount; i++) Show(t.GetChild(i), indent + 1);
     }

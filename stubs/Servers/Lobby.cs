@@ -19,11 +19,14 @@ namespace StandIn
         // SideDlg)
         public const int OK = 0, FAILED = 1, NO_SUCH = 2, NOT_ENOUGH_COINS = 3, TAKEN = 4,
             ALREADY_FRIEND = 27, NOT_A_FRIEND = 28, UNPAID = 1;
-        // the client's version (Login.UpdateNewVer, Global.ApkVer): any other makes it ask to update
+        // the client's version (Login.UpdateNewVer, Global.ApkVer), the default of the version the
+        // server reports (ServerOptions.Version): any other makes the client ask to update
         public const string VERSION = "2.2.1";
         public const string NOTICE = "欢迎!\n冒险模式单人闯关,对战模式两人对战,每场消耗一张参赛券.";
         public const int SHARE_MONEY = 30;
         public const int TEACH_GIFT = 200, TEACH_END = 31;
+        // the activity's prizes go to the first places of the PVP rankings
+        public const int PRIZE_PLACES = 3;
 
         static readonly Dictionary<byte, string> names = typeof(ProtoType).GetFields(BindingFlags.Public | BindingFlags.Static)
             .Where(f => f.FieldType == typeof(byte)).GroupBy(f => (byte)f.GetValue(null)).ToDictionary(g => g.Key, g => g.First().Name);
@@ -72,7 +75,7 @@ namespace StandIn
             handlers[ProtoType.GETUSERLUCKYDRAWPVP] = (p, a, b) => p.Send(MsgType.GETUSERLUCKYDRAW_PVP, new UserLuckDrawPVPResp { iid = Draw(a, ref a.PvpDraws) });
             handlers[ProtoType.CHECKORDER] = (p, a, b) => p.Send(MsgType.CHECKORDER, new CheckOrderResp { errno = UNPAID, money = 0 });
             handlers[ProtoType.JIESHUOARM] = (p, a, b) => p.Send(MsgType.JIESHUOARM, new BuyArmResp { errno = BuyArm(a, Read<BuyArmReq>(b).arm) });
-            handlers[ProtoType.PVPOPENFLAG] = (p, a, b) => p.Send(MsgType.PVPOPENFLAG, new PvpOpenFlagResp { flag = 1 });
+            handlers[ProtoType.PVPOPENFLAG] = (p, a, b) => p.Send(MsgType.PVPOPENFLAG, new PvpOpenFlagResp { flag = world.PvpOpen ? 1 : 0 });
         }
 
         protected override string Name { get { return "main"; } }
@@ -146,8 +149,8 @@ namespace StandIn
                 unlock1 = Unlock(a, 1), unlock2 = Unlock(a, 2), unlock3 = Unlock(a, 3), unlock4 = Unlock(a, 4),
                 unlock5 = Unlock(a, 5), unlock6 = 0,
                 money = a.Money, gem = 0, tid = a.Tid, teach = a.Teach, level = a.Level, piao = a.Piao,
-                gonggao = NOTICE, pic = string.Empty, version = VERSION, versionhttp = string.Empty,
-                winners = 0, totalwinners = 0, downhttp = World.HOST + ":" + world.WebPort, appid = string.Empty,
+                gonggao = NOTICE, pic = string.Empty, version = world.Version, versionhttp = string.Empty,
+                winners = Prize(world.Ranked(3), a, a.TodayWins()), totalwinners = Prize(world.Ranked(1), a, a.Wins), downhttp = World.HOST + ":" + world.WebPort, appid = string.Empty,
                 badmsg = string.Join(",", world.Data.ForbitWords),
             };
             foreach (LevelAward l in world.Data.Levels.Values.OrderBy(l => l.Level))
@@ -428,6 +431,13 @@ namespace StandIn
             return r;
         }
 
+        // the account's place in a PVP ranking if a prize place won with a win; 0: no prize
+        static int Prize(List<Account> ranked, Account a, int wins)
+        {
+            int place = ranked.IndexOf(a) + 1;
+            return wins > 0 && place <= PRIZE_PLACES ? place : 0;
+        }
+
         FindFriendResp FindFriend(Account a, string name)
         {
             FindFriendResp r = new FindFriendResp();
@@ -528,6 +538,7 @@ namespace StandIn
             List<Account> pair = world.FightQueue.Take(Rooms.PLAYERS).ToList();
             world.FightQueue.RemoveRange(0, Rooms.PLAYERS);
             string room = "fight-" + world.NextRoom++;
+            world.Game.Open(room, pair);
             foreach (Account m in pair)
             {
                 m.Piao--;

@@ -1,8 +1,9 @@
 // Stand-in for the game's servers (not the real servers): the command line that starts the four of
 // them until Ctrl+C.
-//   Servers [--web N] [--login N] [--main N] [--game N] [--data DIR]
+//   Servers [--web N] [--login N] [--main N] [--game N] [--data DIR] [--version V] [--pvp-closed]
 // Ports default to the code's (web 9988, login as g_Setting.xml names it, main 9933, game 9943);
-// DIR is the 004_AnimationOrTween folder (default: found by walking up).
+// DIR is the 004_AnimationOrTween folder (default: found by walking up); V the client version the
+// main server reports (default the client's own, 2.2.1); --pvp-closed: PVP not open.
 using System;
 using System.Threading;
 
@@ -25,8 +26,10 @@ namespace StandIn
                     case "--main" when isPort: o.MainPort = port; i++; break;
                     case "--game" when isPort: o.GamePort = port; i++; break;
                     case "--data" when value != null: o.DataDir = value; i++; break;
+                    case "--version" when value != null: o.Version = value; i++; break;
+                    case "--pvp-closed": o.PvpOpen = false; break;
                     default:
-                        Console.Error.WriteLine("usage: Servers [--web N] [--login N] [--main N] [--game N] [--data DIR]");
+                        Console.Error.WriteLine("usage: Servers [--web N] [--login N] [--main N] [--game N] [--data DIR] [--version V] [--pvp-closed]");
                         return 2;
                 }
             }

@@ -1,7 +1,8 @@
 // Stand-in for the game's game (match) server (not the real server): TCP on 127.0.0.1, frames of
 // com.nz.sfs.Frame under the GS command keys. Rooms by name, two players each, on the PVP map of
 // boomXml/1.xml: "J" logs in with the main server's token and joins (a room already playing
-// answers "55"); the second player starts the match ("56" to both); "G" gives the player's
+// answers "55"; a room the fight queue made seats its players as they queued, team 1 first); the
+// second player starts the match ("56" to both); "G" gives the player's
 // GameInfo1Msg; moves, bombs, bomb blasts, kills and tool uses go to the whole room, sender
 // included, as "51" GameMsgResp carrying one MsgInfo. The server keeps the bombs, the blocks (a
 // blast takes a life off the first block in each direction), the roadblocks and the dropped props,
@@ -32,6 +33,8 @@ namespace StandIn
     {
         public string Name;
         public readonly List<Fighter> Fighters = new List<Fighter>();
+        // a matched room's accounts in queue order: the first plays team 1 (the blue home)
+        public readonly List<Account> Seats = new List<Account>();
         public bool Started, Ended;
         public long Created;
         // pos -> owner uid; pos -> lives left; pos -> prop type (21 banana, 22 watermelon, 23 bag)
@@ -137,16 +140,7 @@ namespace StandIn
                 return;
             }
             Room room;
-            if (!rooms.TryGetValue(roomName, out room))
-            {
-                room = new Room { Name = roomName };
-                for (int pos = 0; pos < world.Data.Map.Tiles.Length; pos++)
-                {
-                    int life = BlockLives(world.Data.Map.Tiles[pos]);
-                    if (life > 0) room.Blocks[pos] = life;
-                }
-                rooms[roomName] = room;
-            }
+            if (!rooms.TryGetValue(roomName, out room)) room = Open(roomName, new Account[0]);
             if (room.Started)
             {
                 peer.Send(MsgType.NOTREADY.ToString(), new byte[0]);
@@ -154,7 +148,7 @@ namespace StandIn
                 return;
             }
             room.Fighters.RemoveAll(x => x.Account == a);
-            int team = room.Fighters.Count + 1;
+            int team = room.Seats.Contains(a) ? room.Seats.IndexOf(a) + 1 : room.Fighters.Count + 1;
             Fighter f = new Fighter { Peer = peer, Account = a, Room = room, Uid = (int)a.Rid, Team = team, Arm = a.Arm };
             f.Pos = Array.IndexOf(world.Data.Map.Tiles, team == 1 ? GameData.BLUE_HOME : GameData.RED_HOME);
             room.Fighters.Add(f);
@@ -168,6 +162,21 @@ namespace StandIn
             room.Timer = new Timer(_ => { lock (world) if (!room.Ended) End(room, true); }, null, MATCH_SECONDS * 1000, Timeout.Infinite);
             foreach (Fighter x in room.Fighters) x.Peer.Send(MsgType.CMD_STARTGAME.ToString(), new byte[0]);
             Log.Line("game", roomName + " starts");
+        }
+
+        // called under lock (world): a room for the accounts, seated in this order (a room named by
+        // no match seats its players as they join)
+        public Room Open(string name, IEnumerable<Account> seats)
+        {
+            Room room = new Room { Name = name };
+            room.Seats.AddRange(seats);
+            for (int pos = 0; pos < world.Data.Map.Tiles.Length; pos++)
+            {
+                int life = BlockLives(world.Data.Map.Tiles[pos]);
+                if (life > 0) room.Blocks[pos] = life;
+            }
+            rooms[name] = room;
+            return room;
         }
 
         // tile types 4, 5, 6: blocks taking 1, 2 and 5 hits (as LoadMap sets them on the PVE map)
@@ -384,7 +393,7 @@ namespace StandIn
             room.Ended = true;
             if (room.Timer != null) room.Timer.Dispose();
             rooms.Remove(room.Name);
-            List<Fighter> ranked = room.Fighters.OrderByDescending(x => x.Kills).ToList();
+            List<Fighter> ranked = room.Fighters.OrderByDescending(x => x.Kills).ThenBy(x => x.Deaths).ToList();
             HashSet<Fighter> winners = new HashSet<Fighter>();
             if (timeUp)
             {

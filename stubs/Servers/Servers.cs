@@ -24,6 +24,11 @@ namespace StandIn
         // the 004_AnimationOrTween folder; null: the parent of GAME_RESOURCES if set, else found by
         // walking up from the program and the current directory
         public string DataDir;
+        // the client version the main server reports in base info (Login.UpdateNewVer): a newer
+        // patch is offered, a newer minor or major forced
+        public string Version = Lobby.VERSION;
+        // PVP open (the main server's PvpOpenFlagResp); Servers.PvpOpen switches it while running
+        public bool PvpOpen = true;
     }
 
     public sealed class Servers : IDisposable
@@ -32,11 +37,14 @@ namespace StandIn
         public int LoginPort { get; private set; }
         public int MainPort { get; private set; }
         public int GamePort { get; private set; }
+        // the operator's switch that opens PVP (ServerOptions.PvpOpen)
+        public bool PvpOpen { get { lock (world) return world.PvpOpen; } set { lock (world) world.PvpOpen = value; } }
 
         WebServer web;
         LoginServer login;
         Lobby main;
         Rooms game;
+        World world;
 
         Servers() { }
 
@@ -45,7 +53,7 @@ namespace StandIn
             if (options == null) options = new ServerOptions();
             GameData data = GameData.Load(options.DataDir ?? FindDataDir());
             World world = new World(data);
-            Servers s = new Servers();
+            Servers s = new Servers { world = world };
             try
             {
                 s.login = new LoginServer(world, options.LoginPort < 0 ? data.SettingLoginPort : options.LoginPort);
@@ -63,6 +71,8 @@ namespace StandIn
             s.GamePort = world.GamePort = s.game.Port;
             s.WebPort = world.WebPort = s.web.Port;
             world.Game = s.game;
+            world.Version = options.Version;
+            world.PvpOpen = options.PvpOpen;
             Log.Line("servers", "web " + s.WebPort + ", login " + s.LoginPort + " (udp), main " + s.MainPort + ", game " + s.GamePort + " on 127.0.0.1; data " + data.Dir);
             return s;
         }

@@ -91,7 +91,11 @@ namespace StandIn
 
         public readonly GameData Data;
         public int WebPort, LoginPort, MainPort, GamePort;
+        // the client version the main server reports (ServerOptions.Version)
+        public string Version = Lobby.VERSION;
         public Rooms Game;
+        // PVP open (ServerOptions.PvpOpen, Servers.PvpOpen)
+        public bool PvpOpen = true;
 
         public readonly Dictionary<string, Account> Accounts = new Dictionary<string, Account>();
         public readonly Dictionary<int, Team> Teams = new Dictionary<int, Team>();

@@ -1,8 +1,9 @@
 // Stand-in for the Unity engine's built-in components and assets (not the real engine): renderers,
-// Animator (a bag of parameters; the current state's tag is the last bool set true, its name the state
-// last Play()ed), Animation, AudioSource, Camera (orthographic screen-to-world maths), TextMesh,
-// ParticleSystem, colliders with a 2D box test for Physics2D.Raycast, LayerMask, and blank Sprite,
-// Texture, Material, Shader, Mesh and AudioClip placeholders; GUILayout as a no-op.
+// Animator (a bag of parameters; the current state's tag is the last bool set true, its name the one
+// its controller gives for them, else the state last Play()ed), Animation, AudioSource, Camera
+// (orthographic screen-to-world maths), TextMesh, ParticleSystem, colliders with a 2D box test for
+// Physics2D.Raycast, LayerMask, and blank Sprite, Texture, Material, Shader, Mesh and AudioClip
+// placeholders; GUILayout as a no-op.
 using System;
 using System.Collections.Generic;
 
@@ -77,7 +78,18 @@ namespace UnityEngine
         public void SetInteger(string name, int value) { ints[name] = value; }
         public int GetInteger(string name) { int v; return ints.TryGetValue(name, out v) ? v : 0; }
         public void Play(string stateName) { this.stateName = stateName; }
-        public AnimatorStateInfo GetCurrentAnimatorStateInfo(int layerIndex) { return new AnimatorStateInfo(stateName, stateTag); }
+        public AnimatorStateInfo GetCurrentAnimatorStateInfo(int layerIndex)
+        {
+            return new AnimatorStateInfo(runtimeAnimatorController != null ? runtimeAnimatorController.State(this, stateTag) : stateName, stateTag);
+        }
+        public RuntimeAnimatorController runtimeAnimatorController;
+    }
+    // The controller asset (its states and transitions are not in the repository; the scene table
+    // gives them): the current state's name from the animator's parameters and its tag.
+    public class RuntimeAnimatorController : Object
+    {
+        public readonly Func<Animator, string, string> State;
+        public RuntimeAnimatorController(Func<Animator, string, string> state) { State = state; }
     }
 
     public class AnimationState

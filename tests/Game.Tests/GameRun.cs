@@ -45,5 +45,7 @@ public sealed class GameRun : IDisposable
         Servers.Dispose();
         Environment.SetEnvironmentVariable("GAME_HOSTS", hosts);
         EngineHost.Reset();
+        // The game's own scene name is static: the next test starts from no scene, as the game does.
+        typeof(Loading).GetField("m_sScence", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Static).SetValue(null, string.Empty);
     }
 }
