@@ -3,7 +3,7 @@
 // the settings (sound and music toggles, language list); in Battle the PVP lucky draw (GiftLis); and
 // in MainMenu, Adventure, Rank and Battle a GuideManager whose steps, objects named Step__NN after the
 // GuideManager.Step they show (GuideContent reads the number from the name), point at the screen
-// objects they lead the player through.
+// objects they lead the player through; and the developers' harness ServerTest as a scene of its own.
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -100,9 +100,8 @@ public static partial class Scenes
         Controllers["Adventure"] = Controllers["Adventure"].Concat(new[] { typeof(GuideManager) }).ToArray();
         Controllers["Rank"] = Controllers["Rank"].Concat(new[] { typeof(GuideManager) }).ToArray();
         Controllers["Battle"] = Controllers["Battle"].Concat(new[] { typeof(GiftLis), typeof(GuideManager) }).ToArray();
-        // the developers' harnesses, run as a first scene (Player --scene)
+        // the developers' harness ServerTest, run as the first scene (Player --scene ServerTest)
         Controllers["ServerTest"] = new[] { typeof(ServerTest) };
-        Controllers["test"] = new[] { typeof(test) };
 
         AddChildren(typeof(MainMenu), (c, depth) =>
         {

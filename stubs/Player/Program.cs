@@ -13,7 +13,7 @@
 // Options: --login 91|uid|360|dangle (Global.LoginType; default the code's), --no-guide (the build
 // setting Global.m_bForbitNewGuide: no tutorial), --servers (start the stand-in servers in this
 // process; GAME_HOSTS then defaults to "*=127.0.0.1"), --scene NAME (another first scene, such as
-// the developers' harnesses ServerTest and test).
+// the developers' harness ServerTest).
 using System;
 using System.Collections.Concurrent;
 using System.Collections.Generic;
