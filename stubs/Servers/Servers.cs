@@ -149,19 +149,17 @@ namespace StandIn
     }
 
     /// <summary>
-    /// A TCP server on 127.0.0.1 speaking com.nz.sfs.Frame: a thread accepts, a thread per client
-    /// reads frames and hands them to OnFrame under the World lock.
+    /// A TCP listener on 127.0.0.1: a thread accepts, and each client is served on a thread of its own.
     /// </summary>
-    abstract class TcpService : IDisposable
+    abstract class Listener : IDisposable
     {
         protected readonly World world;
         readonly TcpListener listener;
-        readonly List<Peer> peers = new List<Peer>();
-        volatile bool stopped;
+        protected volatile bool stopped;
 
         public int Port { get; private set; }
 
-        protected TcpService(World world, int port)
+        protected Listener(World world, int port)
         {
             this.world = world;
             listener = new TcpListener(IPAddress.Loopback, port);
@@ -185,13 +183,39 @@ namespace StandIn
                 {
                     return;
                 }
-                client.NoDelay = true;
-                Peer peer = new Peer(client);
-                lock (peers) peers.Add(peer);
-                Thread t = new Thread(() => Read(peer));
+                Thread t = new Thread(() => Serve(client));
                 t.IsBackground = true;
                 t.Start();
             }
+        }
+
+        protected abstract void Serve(TcpClient client);
+
+        public virtual void Dispose()
+        {
+            stopped = true;
+            listener.Stop();
+        }
+    }
+
+    /// <summary>
+    /// A TCP server on 127.0.0.1 speaking com.nz.sfs.Frame: each client's frames are read on its own
+    /// thread and handed to OnFrame under the World lock.
+    /// </summary>
+    abstract class TcpService : Listener
+    {
+        readonly List<Peer> peers = new List<Peer>();
+
+        protected TcpService(World world, int port) : base(world, port)
+        {
+        }
+
+        protected override void Serve(TcpClient client)
+        {
+            client.NoDelay = true;
+            Peer peer = new Peer(client);
+            lock (peers) peers.Add(peer);
+            Read(peer);
         }
 
         void Read(Peer peer)
@@ -228,10 +252,9 @@ namespace StandIn
 
         protected abstract void OnClose(Peer peer);
 
-        public virtual void Dispose()
+        public override void Dispose()
         {
-            stopped = true;
-            listener.Stop();
+            base.Dispose();
             lock (peers)
             {
                 foreach (Peer p in peers) p.Close();

@@ -12,45 +12,13 @@ using System.Threading;
 
 namespace StandIn
 {
-    class WebServer : IDisposable
+    class WebServer : Listener
     {
-        readonly World world;
-        readonly TcpListener listener;
-        volatile bool stopped;
-
-        public int Port { get; private set; }
-
-        public WebServer(World world, int port)
+        public WebServer(World world, int port) : base(world, port)
         {
-            this.world = world;
-            listener = new TcpListener(IPAddress.Loopback, port);
-            listener.Start();
-            Port = ((IPEndPoint)listener.LocalEndpoint).Port;
-            Thread t = new Thread(Accept);
-            t.IsBackground = true;
-            t.Start();
         }
 
-        void Accept()
-        {
-            while (!stopped)
-            {
-                TcpClient client;
-                try
-                {
-                    client = listener.AcceptTcpClient();
-                }
-                catch (Exception)
-                {
-                    return;
-                }
-                Thread t = new Thread(() => Serve(client));
-                t.IsBackground = true;
-                t.Start();
-            }
-        }
-
-        void Serve(TcpClient client)
+        protected override void Serve(TcpClient client)
         {
             using (client)
             {
@@ -104,12 +72,6 @@ namespace StandIn
                 return Encoding.UTF8.GetBytes(text);
             }
             return File.ReadAllBytes(file);
-        }
-
-        public void Dispose()
-        {
-            stopped = true;
-            listener.Stop();
         }
     }
 }
