@@ -275,10 +275,8 @@ public class Global
         switch (cmd)
         {
             // Command 4 means disconnect and 2 means login failure. In both cases the only action
-            // left is quitting, except that offline play has no connection to lose. Other codes
-            // are ignored.
+            // left is quitting. Other codes are ignored.
             case 4:
-                if (IsOffLine) break;
                 m_QuitDlg = Global.ShowCommConfirm(null, Global.SetStrColor(Global.UlColor.Red, "连接断开!"), string.Empty);
                 // Adding 500 to every widget depth lifts the dialog above the other UI.
                 Global.ChangeDepth(m_QuitDlg.gameObject, 500);//置顶

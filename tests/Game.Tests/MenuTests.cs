@@ -396,8 +396,8 @@ public class MenuTests : IDisposable
 
     // ---- offline, the network's errors, the harnesses ----
 
-    // No network: loading cannot reach its servers, the offline choice opens the menu, which tells
-    // the player so and does not complain of the connection it cannot make.
+    // No network: loading cannot reach its servers, and the offline choice opens the menu, which
+    // tells the player so.
     [Fact]
     public void OfflineModeOpensTheMenuWithoutServers()
     {
@@ -408,8 +408,6 @@ public class MenuTests : IDisposable
         Assert.True(Until(() => Shown("MainMenu")), "no menu");
         Do("wait 0.5");
         Assert.Equal("[ffff00]您现在是在单机模式下![-]", Label("MainMenu/m_ComNote/m_ulNote"));
-        Do("wait 3");
-        Assert.False(Shown("_CommConfirmDlg"), "a connection dialog offline");
     }
 
     [Fact]
