@@ -185,6 +185,10 @@ public static partial class Scenes
     // Objects a scene keeps switched off until the code shows them (SetActive(true)).
     static readonly HashSet<string> Hidden = new HashSet<string> { "StoreDlg.m_StoreNoteContainer" };
 
+    // Objects that sit beside the object holding them and wake before it: its Awake already shows
+    // them (the map's tip, that stays when the dialog holding it hides itself).
+    static readonly HashSet<string> WokenFirst = new HashSet<string> { "AdventureRoleSettingDlg.m_ComNote_LevelNote" };
+
     // Arrays the code indexes past the default length: field -> length.
     static readonly Dictionary<string, int> Lengths = new Dictionary<string, int>
     {
@@ -405,6 +409,12 @@ public static partial class Scenes
         if (component != null) Fill(Add(go, component), depth + 1);
         Type[] extra;
         if (FieldCompanions.TryGetValue(key, out extra)) foreach (Type t in extra) go.AddComponent(t);
+        if (WokenFirst.Contains(key))
+        {
+            // a root for a moment, it wakes on its own, then goes beside its holder
+            go.transform.parent = null;
+            go.transform.parent = owner.transform.parent;
+        }
         RuntimeAnimatorController controller;
         if (AnimatorStates.TryGetValue(key, out controller)) go.GetComponent<Animator>().runtimeAnimatorController = controller;
         return isComponent ? (object)go.GetComponent(type) : go;

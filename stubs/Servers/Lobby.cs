@@ -24,6 +24,14 @@ namespace StandIn
         public const string VERSION = "2.2.1";
         public const string NOTICE = "欢迎!\n冒险模式单人闯关,对战模式两人对战,每场消耗一张参赛券.";
         public const int SHARE_MONEY = 30;
+        // the share texts (Global.ShareNote): id, title, note, content; 1 the prize, whose "XX" the
+        // client puts the rank in, 2 before PVP, 3 after an adventure level
+        static readonly string[][] SHARES =
+        {
+            new[] { "1", "获奖分享", "恭喜您获得XX!", "我在对战活动中获奖了,快来一起玩吧!" },
+            new[] { "2", "对战分享", "分享", "一起来对战吧,每天都有排行奖励!" },
+            new[] { "3", "冒险分享", "分享", "我在冒险模式又过了一关!" },
+        };
         public const int TEACH_GIFT = 200, TEACH_END = 31;
         // the activity's prizes go to the first places of the PVP rankings
         public const int PRIZE_PLACES = 3;
@@ -153,6 +161,8 @@ namespace StandIn
                 winners = Prize(world.Ranked(3), a, a.TodayWins()), totalwinners = Prize(world.Ranked(1), a, a.Wins), downhttp = World.HOST + ":" + world.WebPort, appid = string.Empty,
                 badmsg = string.Join(",", world.Data.ForbitWords),
             };
+            foreach (string[] s in SHARES)
+                r.shareItem.Add(new ShareItem { id = int.Parse(s[0]), title = s[1], info = s[2], info2 = s[3], http = "http://" + r.downhttp });
             foreach (LevelAward l in world.Data.Levels.Values.OrderBy(l => l.Level))
                 r.levelAwardItem.Add(new LevelAwardItem { level = l.Level, coin = l.Coin, item = l.Item.ToString(), itemnum = l.ItemNum.ToString(), type = l.Type });
             foreach (Item i in world.Data.Items)

@@ -296,23 +296,27 @@ public class MenuTests : IDisposable
 
     // A PVP match the game's account wins, played on the game server beside the game (under the
     // token the game holds) against a rival who is blown up at once: the Battle screen's lucky draw
-    // then shows the gift.
+    // then shows the gift, and at the next login the prize dialog names the winner's ranks.
     [Fact]
     public void PvpLuckyDrawShowsAGiftAfterAWin()
     {
-        using (var g = new GameRun())
-        {
-            g.Do("send MainMenu OnAttackClick");
-            Assert.True(g.Until(() => InScene(Loading.Scences.Battle)));
-            g.Do("wait 1");
-            Assert.False(Shown("m_profabAdventureMistGift(Clone)"), "a gift without a win");
-            g.Do("send BattleDlg OnCloseClick");
-            Assert.True(g.Until(() => InScene(Loading.Scences.MainMenu)));
+        servers = NewServers();
+        Start(() => Shown("MainMenu"));
+        Do("wait 0.5", "send MainMenu OnAttackClick");
+        Assert.True(Until(() => InScene(Loading.Scences.Battle)));
+        Do("wait 1");
+        Assert.False(Shown("m_profabAdventureMistGift(Clone)"), "a gift without a win");
+        Do("send BattleDlg OnCloseClick");
+        Assert.True(Until(() => InScene(Loading.Scences.MainMenu)));
 
-            WinAMatch(g.Servers, Global.Name, ServerGlobal.token);
-            g.Do("send MainMenu OnAttackClick");
-            Assert.True(g.Until(() => Shown("m_profabAdventureMistGift(Clone)")), "no gift");
-        }
+        WinAMatch(servers, Global.Name, ServerGlobal.token);
+        Do("send MainMenu OnAttackClick");
+        Assert.True(Until(() => Shown("m_profabAdventureMistGift(Clone)")), "no gift");
+        Stop();
+
+        Start(() => Shown("MainMenu"));
+        Do("wait 0.5", "send MainMenu OnPriceClick", "wait 1.5");
+        Assert.Equal("恭喜您获得[ffff00]日排行第[00ff00]1[-]名和总排行第[00ff00]1[-]名[-]!", Label(Price + "/m_ulNote"));
     }
 
     sealed class Game : GameServer

@@ -69,6 +69,7 @@ public class PveTests : IDisposable
     {
         g.Do("send MainMenu OnGuideHouseClick");
         Map("Glass_L1");
+        Assert.Equal("[ffff00]10关之后重复过关，可获得神秘大奖喔[-]", Text("AdventureMng/m_ComNote_LevelNote/m_ulNote"));
         Assert.Equal("Lock", Button("Glass_L2"));
         g.Do("send AdventureMng/Glass_L2 OnClick", "wait 0.1");
         Assert.Equal("[ff0000]您需要先解锁前面的关卡[-]", Text("AdventureMng/m_ComNote/m_ulNote"));
