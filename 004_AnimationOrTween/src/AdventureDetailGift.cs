@@ -45,9 +45,13 @@ public class AdventureDetailGift : MonoBehaviour
         // item is absent.
         int iCount = 3;
 
+        m_goCoin.SetActive(true);
+        m_goMatchTicket.SetActive(true);
+        m_goTool.SetActive(true);
+
         if (iCoin == 0)
         {
-            // Nothing here reactivates hidden items, so a later Show keeps them hidden.
+            // All items were reactivated above, so only absent ones are hidden here.
             m_goCoin.SetActive(false);
             iCount--;
         }
