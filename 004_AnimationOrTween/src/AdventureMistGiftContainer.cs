@@ -115,7 +115,7 @@ public class AdventureMistGiftContainer : MonoBehaviour
         // UIButton.current is only set while the click is being handled, so this must run inside
         // the GiftIsPress callback.
         m_amfChoose = NGUITools.FindInParents<AdventureMistGift>(UIButton.current.gameObject);
-        m_amfChoose.Set(m_GiftData.Coin, 0, m_GiftData.ObjID, m_GiftData.ObjDesc);
+        m_amfChoose.Set(m_GiftData.Coin, m_GiftData.MatchTicket, m_GiftData.ObjID, m_GiftData.ObjDesc);
 
         for (int i = 0; i < m_AdventureMistGifts.Length; i++)
         {
