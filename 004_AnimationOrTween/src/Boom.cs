@@ -189,10 +189,11 @@ public class Boom : MonoBehaviour
                 comVect = GameSetting.func.PosToVector3(pos);
                 if (Vector3.Distance(comVect, comPlayer.transform.position) < 0.33f) { 
                     activeUid = (activeUid == 0) ? boomInfo.uid : activeUid;
+                    bool wasDeath = comPlayer.isDeath;
                     comPlayer.BeBoom(activeUid, boomInfo.uid);
                     // The kill counter goes to a third-party computer attacker only, not when the
                     // bomb or trigger belongs to the local player.
-                    if (!comPlayer.isDeath && boomInfo.uid != GameSetting.attr.uid && GameSetting.attr.uid != activeUid) {
+                    if (!wasDeath && comPlayer.isDeath && boomInfo.uid != GameSetting.attr.uid && GameSetting.attr.uid != activeUid) {
                         string key = "player" + GameSetting.func.StringFormat(activeUid);
                         if (GameSetting.attr.gameObjectDictionary.ContainsKey(key)) {
                             GameSetting.attr.gameObjectDictionary[key].go.GetComponent<Com>().kill++;
@@ -234,7 +235,11 @@ public class Boom : MonoBehaviour
                 bool hDestroy = GameSetting.attr.gameObjectDictionary.ContainsKey(hKey);
                 bool dDestroy = GameSetting.attr.gameObjectDictionary.ContainsKey(dKey);
 
-                if (oDestroy || isObstacle) {
+                bool mDestroy = GameSetting.attr.gameObjectDictionary.ContainsKey("near" + GameSetting.func.StringFormat(pos));
+                bool bhDestroy = GameSetting.attr.gameObjectDictionary.ContainsKey("bluehome" + GameSetting.func.StringFormat(pos));
+                bool rhDestroy = GameSetting.attr.gameObjectDictionary.ContainsKey("redhome" + GameSetting.func.StringFormat(pos));
+
+                if (oDestroy || isObstacle || mDestroy || bhDestroy || rhDestroy) {
                     //遇到障碍物或物体遮挡，则停止增加威胁
                     break;
                 } else if (bDestroy || hDestroy) {
@@ -294,6 +299,10 @@ public class Boom : MonoBehaviour
     /// </summary>
     private bool ToDestroyPoint(Vector3 vect)
     {
+        //判断边界
+        if (vect.x < 0 || vect.x >= GameSetting.attr.cols || vect.z < 0 || vect.z >= GameSetting.attr.rows) {
+            return true;
+        }
         int pos = GameSetting.func.Vector3ToPos(vect);
         string oKey = "obstacle" + GameSetting.func.StringFormat(pos);
         string bKey = "block" + GameSetting.func.StringFormat(pos);
