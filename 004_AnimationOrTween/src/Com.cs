@@ -356,7 +356,8 @@ public class Com : MonoBehaviour {
 		case 17:
 			pvegettool = true;
 			// This sets the shared game speed, not only this character's.
-			GameSetting.attr.speed = userInfo.speed = GameSetting.attr.maxSpeed;
+			GameSetting.attr.speed = GameSetting.attr.maxSpeed;
+			userInfo.speed = comAI.speed = comAI.maxSpeed;
 			break;
 		case 18:
 			if(comAI.speed < comAI.maxSpeed){
@@ -630,7 +631,7 @@ public class Com : MonoBehaviour {
 	 */
 	public void BeBoom(int k, int h){
 		if (!GameSetting.attr.isPvP) {
-			if(!isAddScored){
+			if(!isAddScored && !isDeath && !isConservation){
 
 				// A kill or assist is scored once per life for the local player, only against the
 				// other team; isAddScored resets on respawn.
