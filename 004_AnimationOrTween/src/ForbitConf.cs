@@ -81,7 +81,7 @@ public class ForbitConf
                }
             }
         }
-        catch(UnityException e)
+        catch(Exception e)
         {
             Debug.LogError("Read file err" + e);
         }

@@ -89,7 +89,7 @@ public class PublicNoteConf
 
 
         }
-        catch( UnityException e )
+        catch( Exception e )
         {
             Debug.LogError( "Read file err" + e );
         }
