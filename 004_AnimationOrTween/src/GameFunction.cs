@@ -308,7 +308,10 @@ public partial class GameFunction : MonoBehaviour
 		msg.my.del = GameSetting.attr.dieNum;
 		msg.my.name = GameSetting.attr.nick;
 		// f1 starts as the local player so the local player takes part in the top-three ordering.
-		msg.f1 = msg.my;
+		msg.f1.kill = msg.my.kill;
+		msg.f1.arm = msg.my.arm;
+		msg.f1.del = msg.my.del;
+		msg.f1.name = msg.my.name;
 		msg.myRank = 0;
 		GameObject comsGameObject = GameObject.Find ("Coms");
 		Com[] cs = comsGameObject.GetComponentsInChildren<Com> ();
@@ -1849,9 +1852,11 @@ public partial class GameFunction : MonoBehaviour
 		// then to dashes.
 		if(msg.my != null || GameSetting.attr.nick != null) {
 			string n = (GameSetting.attr.nick == null ? "------" : GameSetting.attr.nick);
-			bgScore.nameF4.text = (msg.my.name == null ? n : msg.my.name.ToString());;
-			bgScore.winF4.text = msg.my.kill.ToString();
-			bgScore.lostF4.text = msg.my.del.ToString();
+			bgScore.nameF4.text = (msg.my == null || msg.my.name == null ? n : msg.my.name.ToString());;
+			if(msg.my != null) {
+				bgScore.winF4.text = msg.my.kill.ToString();
+				bgScore.lostF4.text = msg.my.del.ToString();
+			}
 		} else {
 			bgScore.nameF4.text = "------";
 		}
