@@ -617,6 +617,7 @@ public class Global
         getInstance().RoleData.MacthTicketNum=baseinfo.piao;
 
         //Level奖励
+        getInstance().LevelGiftDataList.Clear();
         foreach (LevelAwardItem item in baseinfo.levelAwardItem)
         {
             int _id=int.Parse(item.item);
@@ -627,6 +628,7 @@ public class Global
         // The exchange list and the item config are cleared before refilling, so a repeated login
         // does not add entries twice.
         getInstance().StoreExDataslist.Clear();//根本原因是因为PVP功能去掉了折扣超值礼包的原始数据相加一起了
+        getInstance().LuckGiftDataList.Clear();
         // ObjConf's list is rebuilt from the login data, and later item lookups by iid depend on
         // it.
         ObjConf.Instant.ListObjDataList.Clear();
