@@ -8,7 +8,7 @@ public class GuideBattleShare : GuideContent
 	{
 		base.Init();
 		Global.ChangeDepth(m_ubShare.gameObject, 200);
-		EventDelegate.Add(m_ubShare.onClick, OnClick);
+		EventDelegate.Add(m_ubShare.onClick, OnClick, true);
 	}
 
 	void OnClick()

@@ -11,7 +11,7 @@ public class GuideChoosePropItem : GuideContent
 		base.Init();
 		Global.ChangeDepth(m_goPropItem, 300);
 		
-		EventDelegate.Add(m_goPropItem.GetComponent<UIButton>().onClick, OnClick);
+		EventDelegate.Add(m_goPropItem.GetComponent<UIButton>().onClick, OnClick, true);
 		
 		UIButton ubPropItem = m_goPropItem.GetComponent<UIButton>();
     	if (ubPropItem != null)

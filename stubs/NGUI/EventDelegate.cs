@@ -13,6 +13,7 @@ public class EventDelegate
     [SerializeField] MonoBehaviour mTarget;
     [SerializeField] string mMethodName;
     [System.NonSerialized] Callback mCallback;
+    public bool oneShot;
 
     public EventDelegate(Callback call) { mCallback = call; }
     public EventDelegate(MonoBehaviour target, string methodName) { mTarget = target; mMethodName = methodName; }
@@ -38,14 +39,16 @@ public class EventDelegate
         return mCallback != null && mCallback.Equals(call);
     }
 
-    // Runs every entry; an entry may change the list while it runs (e.g. Set on the same list).
+    // Runs every entry, dropping one-shot ones; an entry may change the list while it runs (e.g. Set on the same list).
     public static void Execute(List<EventDelegate> list)
     {
         if (list == null) return;
         for (int i = 0; i < list.Count; ++i)
         {
             EventDelegate del = list[i];
-            if (del != null) del.Execute();
+            if (del == null) continue;
+            del.Execute();
+            if (del.oneShot && i < list.Count && list[i] == del) list.RemoveAt(i--);
         }
     }
 
@@ -57,11 +60,13 @@ public class EventDelegate
     }
 
     // Appends the callback unless the list already holds it.
-    public static void Add(List<EventDelegate> list, Callback callback)
+    public static void Add(List<EventDelegate> list, Callback callback) { Add(list, callback, false); }
+
+    public static void Add(List<EventDelegate> list, Callback callback, bool oneShot)
     {
         if (list == null) return;
         foreach (EventDelegate del in list)
-            if (del != null && del.Same(callback)) return;
-        list.Add(new EventDelegate(callback));
+            if (del != null && del.Same(callback)) { del.oneShot = oneShot; return; }
+        list.Add(new EventDelegate(callback) { oneShot = oneShot });
     }
 }
