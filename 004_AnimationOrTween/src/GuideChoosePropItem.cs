@@ -31,6 +31,7 @@ public class GuideChoosePropItem : GuideContent
 		{
 			// Sets the step directly; the click path is skipped.
 			GuideManager.CurStep = GuideManager.Step.ChooseadventureIntruduceMap1_Step4;
+			CancelInvoke("Check");
 			Hide();
 		}
 	}
