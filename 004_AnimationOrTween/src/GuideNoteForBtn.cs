@@ -27,6 +27,7 @@ public class GuideNoteForBtn : GuideContent
 
     void OnHide()
     {
+        CancelInvoke( "OnHide" );
         Global.ChangeDepth( m_ub.gameObject, -200 );
         Hide( );
     }
