@@ -74,8 +74,17 @@ public class InitLoad : MonoBehaviour
     {
         // This is a blocking DNS lookup on the main thread. The first returned address becomes
         // IP_1.
-        IPAddress[] addresses = Dns.GetHostAddresses(Global.IP);
-        Global.IP_1 = addresses[0].ToString();
+        try
+        {
+            IPAddress[] addresses = Dns.GetHostAddresses(Global.IP);
+            Global.IP_1 = addresses[0].ToString();
+        }
+        catch (System.Exception e)
+        {
+            Debug.LogWarning("dns lookup failed: " + e.Message);
+            ShowNetErrDlg();
+            return;
+        }
         
         if (!m_IsShow3thLogoDone)
         {

@@ -400,14 +400,15 @@ public class MenuTests : IDisposable
 
     // ---- offline, the network's errors, the harnesses ----
 
-    // No network: loading cannot reach its servers, and the offline choice opens the menu, which
-    // tells the player so.
+    // No network: loading cannot find its server and says so, and the offline choice opens the
+    // menu, which tells the player so.
     [Fact]
     public void OfflineModeOpensTheMenuWithoutServers()
     {
         Start(() => Shown("InitLoad"));
-        Do("wait 4", "send InitLoad OffLineClick", "wait 1.5");
-        Assert.Equal("选择单机模式?", Label("InitLoad/_CommConfirmDlg/m_ulNote"));
+        Do("wait 4");
+        Assert.Equal("网络失败!", Label("InitLoad/_CommConfirmDlg/m_ulNote"));
+        Do("send InitLoad OffLineClick", "wait 1.5");
         Do("send InitLoad/_CommConfirmDlg OnOKClick");
         Assert.True(Until(() => Shown("MainMenu")), "no menu");
         Do("wait 0.5");
