@@ -1,4 +1,5 @@
 using UnityEngine;
+using System.Collections.Generic;
 
 /// <summary>
 /// Routes touch, mouse and keyboard input to JoyButton objects on the "Joy" layer and keeps the
@@ -13,6 +14,8 @@ public class JoyStick : MonoBehaviour
 	private bool mouseClicked;
 	private int mode;
 	private JoyButton joyButtonLastClicked;
+	private JoyButton joyButtonMouseDown;
+	private readonly Dictionary<int, JoyButton> touchButtons = new Dictionary<int, JoyButton>();
 
 	/// <summary>
 	/// Static events, so every enabled JoyStick receives each hit; handlers subscribe in OnEnable
@@ -61,6 +64,7 @@ public class JoyStick : MonoBehaviour
 			// Began uses rawPosition, the unfiltered first contact point, so the tray lands
 			// exactly where the finger went down.
 			Vector3 touchVect = uiCamera.ScreenToWorldPoint(touch.rawPosition);
+			touchButtons[touch.fingerId] = button;
 			HandleDown(button, touchVect);
 		} else if (touch.phase == TouchPhase.Stationary || touch.phase == TouchPhase.Moved) {
 			Vector3 touchVect = uiCamera.ScreenToWorldPoint(touch.position);
@@ -72,6 +76,7 @@ public class JoyStick : MonoBehaviour
 			}
 		} else if (touch.phase == TouchPhase.Ended || touch.phase == TouchPhase.Canceled) {
 			Vector3 touchVect = uiCamera.ScreenToWorldPoint(touch.position);
+			touchButtons.Remove(touch.fingerId);
 			HandleUp(button, touchVect);
 		}
 	}
@@ -80,6 +85,7 @@ public class JoyStick : MonoBehaviour
 	private void HandleOnMouseDown(RaycastHit2D hit, Vector3 touchVect)
 	{
 		JoyButton button = hit.collider.GetComponent<JoyButton>();
+		joyButtonMouseDown = button;
 		HandleDown(button, touchVect);
 	}
 	
@@ -315,7 +321,10 @@ public class JoyStick : MonoBehaviour
 			RaycastHit2D hit = Physics2D.Raycast(touchVect, Vector2.zero, 10, mask);
 			if (hit.collider != null) {
 				MouseUp(hit, touchVect);
+			} else if (joyButtonMouseDown != null) {
+				HandleUp(joyButtonMouseDown, touchVect);
 			}
+			joyButtonMouseDown = null;
 		}
 	}
 	
@@ -331,8 +340,12 @@ public class JoyStick : MonoBehaviour
 
 			RaycastHit2D hit = Physics2D.Raycast(uiCamera.ScreenToWorldPoint(touch.position), Vector2.zero, 10, mask);
 
+			JoyButton pressed;
 			if (hit.collider != null) {
 				TouchClick(hit, touch);
+			} else if ((touch.phase == TouchPhase.Ended || touch.phase == TouchPhase.Canceled) && touchButtons.TryGetValue(touch.fingerId, out pressed)) {
+				touchButtons.Remove(touch.fingerId);
+				HandleUp(pressed, uiCamera.ScreenToWorldPoint(touch.position));
 			}
 		}
 	}
