@@ -193,6 +193,7 @@ public class Login : MonoBehaviour
 
                 // Any reply from the login server stops the pending link-timeout dialog.
                 CancelInvoke("CheckLinkFail");
+                CancelInvoke("ShowNetErrDlg");
 
                 if (type == "0")
                 {
@@ -402,7 +403,7 @@ public class Login : MonoBehaviour
 
     public void OnLoginClick()
     {
-        // Shows the network error dialog after 5 seconds; nothing shown here cancels it.
+        // Shows the network error dialog after 5 seconds unless a server reply cancels it first.
         Invoke("ShowNetErrDlg", 5);
     }
 
@@ -431,6 +432,8 @@ public class Login : MonoBehaviour
         byte cmd = args.cmd;
         object msg = args.data;
         string code = args.msg;
+
+        CancelInvoke("ShowNetErrDlg");
 
         switch (cmd)
         {
@@ -555,10 +558,19 @@ public class Login : MonoBehaviour
                             Pic = picID,
                             Price = item.price
                         };
-                        // Assigning the local only rebinds the variable; the object held in
-                        // ObjConf is not changed by this.
+                        // The fields are copied into the object held in ObjConf; ids it does
+                        // not hold are skipped.
                         ObjData objTemp = ObjConf.Instant.Get(item.iid);
-                        objTemp = buyItemData;
+                        if (objTemp != null)
+                        {
+                            objTemp.Desc = buyItemData.Desc;
+                            objTemp.ID = buyItemData.ID;
+                            objTemp.IsEquip = buyItemData.IsEquip;
+                            objTemp.IsTime = buyItemData.IsTime;
+                            objTemp.Name = buyItemData.Name;
+                            objTemp.Pic = buyItemData.Pic;
+                            objTemp.Price = buyItemData.Price;
+                        }
                     }
                     else
                     {
