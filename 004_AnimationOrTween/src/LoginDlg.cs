@@ -149,7 +149,7 @@ public class LoginDlg : DlgBase
     {
         string inputTemp = m_InPutPw.value;
 
-        print("输入：" + inputTemp);
+        print("输入：" + new string('*', inputTemp.Length));
         if (inputTemp == string.Empty)
         {
             m_ComNote.ShowNote("请输入字符", Global.UlColor.Yellow);
