@@ -47,13 +47,18 @@ public class PingClass
         while (m_PingCount-- > 0)
         {
             m_Ping = new Ping(sIp);
+            fTime = Time.time;
             
-            while (!m_Ping.isDone)
+            while (!m_Ping.isDone && Time.time - fTime < timeOut)
             {
                 yield return null;
             }
             // Ping.time is in milliseconds, unlike the HTTP figure above.
-            PingData = m_Ping.time;
+            if (m_Ping.isDone)
+            {
+                PingData = m_Ping.time;
+            }
+            m_Ping.DestroyPing();
 
             yield return new WaitForSeconds(timeOut);
         }

@@ -66,5 +66,6 @@ namespace UnityEngine
         public string ip { get; private set; }
         public bool isDone { get { return EngineHost.frameCount > frame; } }
         public int time { get { return isDone ? 0 : -1; } }
+        public void DestroyPing() { }
     }
 }
