@@ -20,14 +20,14 @@ public class RankHouse : MonoBehaviour {
     {
         // The end reached is found from the current angle, and the tween is then played the other
         // way.
-        if (Mathf.Approximately(transform.localEulerAngles.z,tweenRotation.to.z))//从左到右 -> 从右到左
+        if (Mathf.Abs(Mathf.DeltaAngle(transform.localEulerAngles.z, tweenRotation.to.z)) <= Mathf.Abs(Mathf.DeltaAngle(transform.localEulerAngles.z, tweenRotation.from.z)))//从左到右 -> 从右到左
         {
             m_Direct = Direct.RtoL;
             m_usBoard.transform.localEulerAngles = new Vector3(0, 180, 80);
             m_usWord.transform.localEulerAngles = new Vector3(180, 0, 180);
             tweenRotation.PlayReverse();
         }
-        else if (Mathf.Approximately(transform.localEulerAngles.z, tweenRotation.from.z))//从右到左 -> 从左到右
+        else//从右到左 -> 从左到右
         {
             m_Direct = Direct.LtoR;
             m_usBoard.transform.localEulerAngles = new Vector3(0, 0, 0);
