@@ -849,14 +849,14 @@ public class Role : MonoBehaviour
 	{
 		string obstacleKey = "obstacle" + GameSetting.func.StringFormat (amongPos);
 		bool obstacle = GameSetting.attr.gameObjectDictionary.ContainsKey (obstacleKey);
-		// Leaping is refused when the middle cell is higher than the current one, and also when
-		// the middle cell holds an obstacle. The landing cell must be within 0.1 of the current
+		// Leaping is refused when the middle cell is higher than the current one, and is only
+		// allowed when the middle cell holds an obstacle. The landing cell must be within 0.1 of the current
 		// height and within 3 units.
 		bool canVaultHeight = GameSetting.func.PosToVector3 (posCenter).y < GameSetting.func.PosToVector3 (amongPos).y;
 		bool reachHeight = Mathf.Abs (GameSetting.func.PosToVector3 (posCenter).y - GameSetting.func.PosToVector3 (wantPos).y) > 0.1f;
 		bool reachDistance = Vector3.Distance (GameSetting.func.PosToVector3 (posCenter), GameSetting.func.PosToVector3 (wantPos)) > 3;
 		bool canMove = CanMove (wantPos);
-		bool canVault = canMove == true && obstacle == false && canVaultHeight == false && reachHeight == false && reachDistance == false;
+		bool canVault = canMove == true && obstacle == true && canVaultHeight == false && reachHeight == false && reachDistance == false;
 		return canVault;
 	}
 	/// <summary>
