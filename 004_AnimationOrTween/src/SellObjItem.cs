@@ -13,6 +13,7 @@ public class SellObjItem : ObjItem
         base.Refresh(objData);
         if (objData.ID != -1)
         {
+            m_ulPrice.gameObject.SetActive(true);
             m_ulPrice.text = objData.Price.ToString();
             // The "[ff00ff]" prefix is an NGUI colour tag that colours the prop text.
             m_ulType.text = objData.IsEquip ? "装备" : "[ff00ff]道具";
@@ -23,7 +24,7 @@ public class SellObjItem : ObjItem
     {
         base.Reset();
 
-        // The price label is hidden here, and Refresh only sets its text without showing it again.
+        // The price label is hidden here, and Refresh shows it again for a valid item.
         m_ulPrice.gameObject.SetActive(false);
         m_ulType.text = string.Empty;
     }
