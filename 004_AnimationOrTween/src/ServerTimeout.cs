@@ -44,6 +44,7 @@ public class ServerTimeout : MonoBehaviour
         if (Loading.IsScence(Loading.Scences.SceneMain))
         {
             CancelInvoke("TimeoutDone");
+            m_Dict.Remove(m_sKey);
             Destroy(this.gameObject);
             m_Instance = null;
         }
@@ -82,6 +83,8 @@ public class ServerTimeout : MonoBehaviour
         // with no ResetTimeout in between.
         if (++m_iWaringCount < m_iWaringCountMax)
         {
+            m_Dict.Remove(m_sKey);
+            Destroy(this.gameObject);
             return;
         }
         m_iWaringCount = 0;

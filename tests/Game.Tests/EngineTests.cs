@@ -45,7 +45,7 @@ public class EngineTests
         Assert.Contains("k3", dlg.m_ulErrNote.text);
         Assert.Equal("", prefab.GetComponent<CommConfirmDlg>().m_ulErrNote.text);
         Assert.True(GameObject.Find("_ServerTimeoutk3") == null);
-        Assert.NotNull(GameObject.Find("_ServerTimeoutk1"));
+        Assert.True(GameObject.Find("_ServerTimeoutk1") == null);   // an expired key is let go, so it can time out again
     }
 
     [Fact]
