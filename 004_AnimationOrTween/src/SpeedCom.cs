@@ -77,6 +77,7 @@ public class SpeedCom : MonoBehaviour {
 	
 	void OnGUI ()
 	{
+		if (!SeeSpeed) return;
 		
 		GUIStyle fontStyle = new GUIStyle();
 		
