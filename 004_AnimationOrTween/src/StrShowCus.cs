@@ -63,8 +63,9 @@ public class StrShowCus : MonoBehaviour
         m_fDelay = delay;
         m_fSpeedPerWord = speedPerWord;
         
-        // A scrolling coroutine is started on every call and never stopped, so calling Init twice
-        // runs two tickers.
+        // Each call stops any earlier scrolling coroutine, so only one ticker runs at a time.
+        StopAllCoroutines();
+        m_bNeedShowByRun = false;
         if (str.Length > m_iLen)
         {
             m_bNeedShowByRun = true;

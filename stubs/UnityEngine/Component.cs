@@ -73,6 +73,7 @@ namespace UnityEngine
             IEnumerator it = m.Invoke(this, null) as IEnumerator;
             return it == null ? null : EngineHost.StartCoroutine(this, it, methodName);
         }
+        public void StopAllCoroutines() { EngineHost.StopCoroutines(this); }
         public void StopCoroutine(string methodName)
         {
             foreach (Coroutine c in EngineHost.coroutines.ToArray())
