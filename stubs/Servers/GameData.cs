@@ -1,5 +1,5 @@
 // Stand-in servers' data (not the real servers' database): what they read from the shipped files in
-// 004_AnimationOrTween — the item catalogue (boomXml/g_item.xml), the soldier classes
+// data/ — the item catalogue (boomXml/g_item.xml), the soldier classes
 // (boomXml/g_arms.xml), the adventure levels and their first-clear awards (boomXml/pve_N.xml), the
 // PVP map (boomXml/1.xml), the banned team names (Resources/g_ForbitNote.xml) and the login port the
 // game is told of (Resources/g_Setting.xml).

@@ -2,7 +2,7 @@
 // them until Ctrl+C.
 //   Servers [--web N] [--login N] [--main N] [--game N] [--data DIR] [--version V] [--pvp-closed]
 // Ports default to the code's (web 9988, login as g_Setting.xml names it, main 9933, game 9943);
-// DIR is the 004_AnimationOrTween folder (default: found by walking up); V the client version the
+// DIR is the data folder (default: found by walking up); V the client version the
 // main server reports (default the client's own, 2.2.1); --pvp-closed: PVP not open.
 using System;
 using System.Threading;

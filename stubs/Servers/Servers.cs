@@ -21,7 +21,7 @@ namespace StandIn
         public int LoginPort = -1;
         public int MainPort = com.nz.sfs.Setting.PORT_M;
         public int GamePort = com.nz.sfs.Setting.PORT_G;
-        // the 004_AnimationOrTween folder; null: the parent of GAME_RESOURCES if set, else found by
+        // the data folder (Resources, boomXml); null: the parent of GAME_RESOURCES if set, else found by
         // walking up from the program and the current directory
         public string DataDir;
         // the client version the main server reports in base info (Login.UpdateNewVer): a newer
@@ -87,14 +87,14 @@ namespace StandIn
 
         static string FindDataDir()
         {
-            // the engine stand-in's setting for the TextAssets folder, 004_AnimationOrTween/Resources
+            // the engine stand-in's setting for the TextAssets folder, data/Resources
             string resources = Environment.GetEnvironmentVariable("GAME_RESOURCES");
             if (!string.IsNullOrEmpty(resources)) return Path.GetDirectoryName(Path.GetFullPath(resources).TrimEnd('/', '\\'));
             foreach (string start in new[] { AppContext.BaseDirectory, Directory.GetCurrentDirectory() })
                 for (DirectoryInfo d = new DirectoryInfo(start); d != null; d = d.Parent)
-                    if (Directory.Exists(Path.Combine(d.FullName, "004_AnimationOrTween")))
-                        return Path.Combine(d.FullName, "004_AnimationOrTween");
-            throw new DirectoryNotFoundException("004_AnimationOrTween not found; give --data");
+                    if (Directory.Exists(Path.Combine(d.FullName, "data", "boomXml")))
+                        return Path.Combine(d.FullName, "data");
+            throw new DirectoryNotFoundException("data not found; give --data");
         }
     }
 

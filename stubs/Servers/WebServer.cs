@@ -1,6 +1,6 @@
 // Stand-in for the game's config/download web server (not the real server): a minimal HTTP/1.1
-// GET server on 127.0.0.1 that serves /Set/<file> from 004_AnimationOrTween/Resources and
-// /boomXml/<file> from 004_AnimationOrTween/boomXml. g_Setting.xml goes out naming this process's
+// GET server on 127.0.0.1 that serves /Set/<file> from data/Resources and
+// /boomXml/<file> from data/boomXml. g_Setting.xml goes out naming this process's
 // login server port.
 using System;
 using System.IO;

@@ -98,8 +98,8 @@ namespace UnityEngine
             if (!string.IsNullOrEmpty(env)) return env;
             foreach (string start in new[] { AppContext.BaseDirectory, Directory.GetCurrentDirectory() })
                 for (DirectoryInfo d = new DirectoryInfo(start); d != null; d = d.Parent)
-                    if (Directory.Exists(Path.Combine(d.FullName, "004_AnimationOrTween")))
-                        return Path.Combine(d.FullName, "004_AnimationOrTween", "Resources");
+                    if (Directory.Exists(Path.Combine(d.FullName, "data", "boomXml")))
+                        return Path.Combine(d.FullName, "data", "Resources");
             return Path.Combine(AppContext.BaseDirectory, "Resources");
         }
 
