@@ -562,7 +562,7 @@ public class AdventureMng : DraggablePanel
                     // m_LastUnlockLevel is static, so it survives reloading the scene. A change
                     // since the last visit means a new stage was cleared and its reward is
                     // granted. Zero means first visit, so no reward is given.
-                    if ((int)m_LastUnlockLevel != 0)
+                    if (m_LastUnlockLevel != Level.None)
                     {
                         if (m_LastUnlockLevel != m_unLockLevel)
                         {

@@ -670,7 +670,7 @@ public class Com : MonoBehaviour {
 			roleState = RoleState.Death;
 			die ++;
 			if(pve){
-				GameSetting.func.DynamicObjectState(0, name);
+				GameSetting.func.DynamicObjectState(GameObjectState.NON, name);
 				isAutoResurgenceMe = true;
 				if(userInfo.team == 1){
 					// Team points never drop below zero.

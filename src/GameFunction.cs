@@ -172,7 +172,7 @@ public partial class GameFunction : MonoBehaviour
 		shareButtonGameObject.SetActive(true);
 		if(code.Equals("1")){
 			shareGameObject[0].animation.Play();
-			GameSetting.attr.gameServer.userShareAward((int)2);
+			GameSetting.attr.gameServer.userShareAward((int)ShareLis.ShareType.Group);
 		}else if(code.Equals("3")){
 			shareGameObject[2].animation.Play();
 		}else{
@@ -1382,7 +1382,7 @@ public partial class GameFunction : MonoBehaviour
 			string key = "boom" + StringFormat(pos);
 			if(GameSetting.attr.gameObjectDictionary.ContainsKey(key)) {
 				// Records the defuse for PvE win and loss checks before the bomb entry is removed.
-				DynamicObjectState(0, key);
+				DynamicObjectState(GameObjectState.NON, key);
 				DaojuUseChaiDanRespMsg msg = new DaojuUseChaiDanRespMsg();
 				msg.ErrNO = 0;
 				msg.pos = pos;
@@ -1861,10 +1861,10 @@ public partial class GameFunction : MonoBehaviour
 			bgScore.nameF4.text = "------";
 		}
 		bgScore.rank.text = (msg.myRank + 1).ToString();
-		bgScore.pauseGameObject.SetActive(msg.win == 2);
-		bgScore.winGameObject.SetActive(msg.win == 1);
+		bgScore.pauseGameObject.SetActive(msg.win == WR_FINBUTTON);
+		bgScore.winGameObject.SetActive(msg.win == WR_WIN);
 		bgScore.lostGameObject.SetActive(msg.win == 0);
-		bgScore.scoreGameObject.SetActive(msg.win != 2);
+		bgScore.scoreGameObject.SetActive(msg.win != WR_FINBUTTON);
 	}
 
 	/// <summary>
@@ -1929,7 +1929,7 @@ public partial class GameFunction : MonoBehaviour
 		} else if(currentStoryAttribute.actionName.Contains("[show]")) {
 			StartCoroutine("StoryInfoShow");
 		} else if(currentStoryAttribute.actionName.Contains("[win]")) {
-			ShowScore(1);
+			ShowScore(WR_WIN);
 			StoryInfoFinish();
 		} else if(currentStoryAttribute.actionName.Contains("[point]")) {
 			

@@ -204,7 +204,7 @@ public class GameRoomCommunication{
 		
 		switch (cmd) {
 			// The game has already started. Setting isError ends every wait loop above.
-			case 55:
+			case MsgType.NOTREADY:
 			isReady=false;
 			isError=true;
 			tipsQueue.Enqueue("本局游戏已经开始,请稍后加入...");
@@ -213,7 +213,7 @@ public class GameRoomCommunication{
 
 			// The ready reply marks every stage done and clears isError, then requests game info
 			// at once. It feeds GetGameInfo.
-			case 56:
+			case MsgType.CMD_STARTGAME:
 				isConn=true;
 				isLogin=true;
 				isReady=true;
@@ -223,18 +223,18 @@ public class GameRoomCommunication{
 			break;
 
 
-		case 3:
+		case MsgType.CONNECTION:
 				isConn=true;
 			tipsQueue.Enqueue("链接成功");	
 			break;
 			
-		case 4:
+		case MsgType.CONNECTION_LOST:
 				isConn=false;
 				isError=true;
 			tipsQueue.Enqueue("链接失败");	
 			break;
 			
-		case 6:
+		case MsgType.ROOM_JOIN:
 				isLogin=true;
 
 				// For reply 6 the payload is unboxed as an int. A payload of any other type throws
@@ -250,26 +250,26 @@ public class GameRoomCommunication{
 			break;			
 			
 			
-		case 1:
+		case MsgType.LOGIN:
 				isLogin = true;
 				tipsQueue.Enqueue("验证账号成功");
 			break;
 			
-		case 2:
+		case MsgType.LOGIN_ERROR:
 				isLogin = false;
 				isError=true;
 				tipsQueue.Enqueue("验证账号失败");
 			break;
 			
 
-		case 50:
+		case MsgType.CMD_INIT:
 				// The "as" cast leaves gameInfo null on a wrong payload type, so GetGameInfo keeps
 				// waiting.
 				gameInfo = data as GameInfo;
 				tipsQueue.Enqueue("收到游戏基础信息");
 			break;
 
-		case 51:
+		case MsgType.CMD_MSG:
 			{
 				// A payload that is not a MsgInfo is queued as null, and readers of the queue must
 				// allow for it.

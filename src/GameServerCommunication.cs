@@ -56,18 +56,18 @@ public class GameServerCommunication {
 		switch (cmd) {
 		
 		
-			case 61:
+			case MsgType.GETUSERGAMEINFO:
 			{
 				// Reply 61 is the user-info payload that ends the Login wait.
 				gameInfo = data as GetGameUserInfoResp;
 			}
 				break;
-			case 62:
+			case MsgType.USEDAOJU:
 			{
 				UseDaojuResp daojuResp = data as UseDaojuResp;
 			}
 				break;
-			case 40:
+			case MsgType.USERSHAREAWARD:
 			{
 				// If the payload is not a UserShareAwardResp, the next line throws a null
 				// reference.

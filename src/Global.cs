@@ -276,13 +276,13 @@ public class Global
         {
             // Command 4 means disconnect and 2 means login failure. In both cases the only action
             // left is quitting. Other codes are ignored.
-            case 4:
+            case MsgType.CONNECTION_LOST:
                 m_QuitDlg = Global.ShowCommConfirm(null, Global.SetStrColor(Global.UlColor.Red, "连接断开!"), string.Empty);
                 // Adding 500 to every widget depth lifts the dialog above the other UI.
                 Global.ChangeDepth(m_QuitDlg.gameObject, 500);//置顶
                 m_QuitDlg.OnOKCallBack = new CommConfirmDlg.OnOKDelegate(Global.QuitGame);
                 break;
-            case 2:
+            case MsgType.LOGIN_ERROR:
                 m_QuitDlg = Global.ShowCommConfirm(null, Global.SetStrColor(Global.UlColor.Red, "登陆失败!"), string.Empty);
                 Global.ChangeDepth(m_QuitDlg.gameObject, 500);//置顶
                 m_QuitDlg.OnOKCallBack = new CommConfirmDlg.OnOKDelegate(Global.QuitGame);
@@ -301,7 +301,7 @@ public class Global
     public static void ServerCommMsg(int iMsgType)
     {
         // Only message type 4 is handled, with the retry dialog.
-        if (iMsgType == 4)
+        if (iMsgType == MsgType.CONNECTION_LOST)
         {
             UnityEngine.Debug.LogWarning("连接失败!!");
             Global.ShowNetErrDlg();

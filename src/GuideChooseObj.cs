@@ -48,8 +48,8 @@ public class GuideChooseObj : GuideContent
 		Debug.LogWarning("ShowSaveCover");
 		yield return new WaitForSeconds(0.5f);
 		 List<ObjData>shopGuideList = new List<ObjData>();
-		 shopGuideList.Add(ObjConf.Instant.Get(1));
-		 shopGuideList.Add(ObjConf.Instant.Get(2));
+		 shopGuideList.Add(ObjConf.Instant.Get((int)ObjID.OBJ1));
+		 shopGuideList.Add(ObjConf.Instant.Get((int)ObjID.OBJ2));
 		
 	
 		m_StoreDlg.RefreshStoreListForGuide(shopGuideList);
@@ -102,9 +102,9 @@ public class GuideChooseObj : GuideContent
 		m_boxcPointer.enabled = false;
 		if(m_curObjID == ObjID.OBJ1)
 		{
-			m_StoreDlg.OnSellInfoInGuide(1);
+			m_StoreDlg.OnSellInfoInGuide((int)ObjID.OBJ1);
 		}else if(m_curObjID == ObjID.OBJ2){
-			m_StoreDlg.OnSellInfoInGuide(2);
+			m_StoreDlg.OnSellInfoInGuide((int)ObjID.OBJ2);
 		}
 		// Reassigned on every click, so only this step's handler runs when the note closes.
 		m_StoreDlg.m_StoreNoteContainer.HideDoneFunc = AnimNoteClick;

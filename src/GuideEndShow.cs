@@ -10,7 +10,7 @@ public class GuideEndShow : GuideContent
 		base.Init();
 		Debug.LogWarning("SaveTeach RequestPrice = "+GuideManager.Step.RequestPrice);
 		// Progress 200 is reported as soon as this screen shows.
-		ServerMng.Send.SaveTeach((int)200);
+		ServerMng.Send.SaveTeach((int)GuideManager.Step.RequestPrice);
 	}
 	
 	public override void Click()

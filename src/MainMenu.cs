@@ -575,7 +575,7 @@ public class MainMenu : DraggablePanel
         // passed to the guide-end gift when that step is active.
         switch (cmd)
         {
-            case 36:
+            case MsgType.GETUSERMONEY:
                 com.obsarix.proto.GetUserMoneyResp moneyResp = obj as com.obsarix.proto.GetUserMoneyResp;
                 if (GuideManager.CurStep == GuideManager.Step.EndShow)
                 {

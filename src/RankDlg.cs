@@ -275,7 +275,7 @@ public class RankDlg : DlgBase
         switch (cmd)
         {
             // Ranking page reply. The item list is rebuilt from this reply only.
-            case 0x21:
+            case MsgType.GET_USERRANK:
                 GetUserListResp guml = o as GetUserListResp;
                 m_RankDlgItemDataList.Clear();
                 for (int i = 0; i < guml.users.Count; i++)

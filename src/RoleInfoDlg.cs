@@ -334,7 +334,7 @@ public class RoleInfoDlg : DlgBase
         switch (cmd)
         {
             // Profile reply; your own reply also updates the stored role data before the labels.
-            case 0x0F:
+            case MsgType.GET_ROLE:
                 RoleInfoResp roleInfoResp = o as RoleInfoResp;
                 if (roleInfoResp.ErrNO == 0)
                 {
@@ -351,7 +351,7 @@ public class RoleInfoDlg : DlgBase
                     }
                 }
                 break;
-            case 0x14:
+            case MsgType.ADD_FRIEND:
                 AddFriendResp addFriendResp = o as AddFriendResp;
                 print("ErrNO" + addFriendResp.ErrNO);
                 if (addFriendResp.ErrNO == 0)
@@ -369,7 +369,7 @@ public class RoleInfoDlg : DlgBase
                 break;
             // Money reply; only after a share it shows the gain, which is the new money minus the
             // stored money, and stores the new amount.
-            case 0x24:
+            case MsgType.GETUSERMONEY:
                 GetUserMoneyResp gum = o as GetUserMoneyResp;
                 if (Global.IsShowShare)
                 {

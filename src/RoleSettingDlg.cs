@@ -442,7 +442,7 @@ public class RoleSettingDlg : DlgBase
 		print(message);
 		switch (cmd)
 		{
-		case 16:
+		case MsgType.SET_EQUIP:
 		{
 			SetEquipResp setEquipResp = data as SetEquipResp;
 			print("setequip.ErrNO=" + setEquipResp.ErrNO);
@@ -469,7 +469,7 @@ public class RoleSettingDlg : DlgBase
 			}
 			break;
 		}
-		case 17:
+		case MsgType.SET_ARM:
 		{
 			SetRoleArmResp setRoleArmResp = data as SetRoleArmResp;
 			print("rolearm ErrNO=" + setRoleArmResp.ErrNO);
@@ -489,7 +489,7 @@ public class RoleSettingDlg : DlgBase
 			}
 			break;
 		}
-		case 18:
+		case MsgType.GET_EQUIP:
 		{
 			GetEquipResp equip = data as GetEquipResp;
 			Global.getInstance().GetEquip(equip);
@@ -508,7 +508,7 @@ public class RoleSettingDlg : DlgBase
 			}
 			break;
 		}
-		case 32:
+		case MsgType.BASE_INFO:
 		{
 			BaseInfoResp ser_roleData = data as BaseInfoResp;
 			print("ErrNO=" + ser_roleData.ErrNO);
@@ -521,7 +521,7 @@ public class RoleSettingDlg : DlgBase
 			this.Init();
 			break;
 		}
-		case 36:
+		case MsgType.GETUSERMONEY:
 		{
 			GetUserMoneyResp get_money = data as GetUserMoneyResp;
 			if (GuideManager.CurStep == GuideManager.Step.EndShow)
@@ -538,7 +538,7 @@ public class RoleSettingDlg : DlgBase
 			Global.getInstance().RoleData.MacthTicketNum = get_money.piao;
 			break;
 		}
-		case 39:
+		case MsgType.JIESHUOARM:
 		{
 			BuyArmResp s_PInfoResp = data as BuyArmResp;
 			print("JIESHUOARM=" + s_PInfoResp.errno);
@@ -560,7 +560,7 @@ public class RoleSettingDlg : DlgBase
 			}
 			break;
 		}
-		case 41:
+		case MsgType.PVPOPENFLAG:
 		{
 			PvpOpenFlagResp pvpFlag = data as PvpOpenFlagResp;
 			BattleRoleSettingDlg component = base.GetComponent<BattleRoleSettingDlg>();

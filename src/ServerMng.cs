@@ -148,7 +148,7 @@ public class ServerMng : MonoBehaviour
         switch (cmd)
         {
             // Command 4 stops listening and closes the connection after the handlers have seen it.
-            case 4:
+            case MsgType.CONNECTION_LOST:
                 MainSeverCOM.getInstance().RemoveEventListen<com.nz.MServerEventArgs>(m_Instance.OnCallBack_Main);
                 MainSeverCOM.getInstance().quit();
                 break;

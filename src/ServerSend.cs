@@ -37,8 +37,7 @@ public class ServerSend
         MainSeverCOM.getInstance().server.GetBaseInfo();
         // The code becomes the decimal string "32". If that key is still pending, SetTimeout
         // ignores the call, so repeated requests neither restart nor extend the first timer.
-        byte resp = 32;
-        ServerTimeout.SetTimeout(resp.ToString(), 3);        
+        ServerTimeout.SetTimeout(MsgType.BASE_INFO.ToString(), 3);        
     }
 
     /// <summary>
@@ -47,60 +46,52 @@ public class ServerSend
     public void GetUserRank(int rankType, int startindex, int endindex)
     {
         MainSeverCOM.getInstance().server.GetUserRank(rankType, startindex, endindex);
-        byte resp = 33;
-        ServerTimeout.SetTimeout(resp.ToString(), 3);
+        ServerTimeout.SetTimeout(MsgType.GET_USERRANK.ToString(), 3);
     }
 
     public void getServer(int i)
     {
         MainSeverCOM.getInstance().server.getServer(i);
-        byte resp = 11;
-        ServerTimeout.SetTimeout(resp.ToString(), 3);
+        ServerTimeout.SetTimeout(MsgType.GET_SERVER.ToString(), 3);
     }
 
     public void getDaoju()
     {
         
         MainSeverCOM.getInstance().server.getDaoju();
-        byte resp = 12;
-        ServerTimeout.SetTimeout(resp.ToString(), 3);
+        ServerTimeout.SetTimeout(MsgType.GET_DAOJU.ToString(), 3);
     }
 
     public void setDaoju(int index, int daoju)
     {
         
         MainSeverCOM.getInstance().server.setDaoju(index, daoju);
-        byte resp = 13;
-        ServerTimeout.SetTimeout(resp.ToString(), 3);
+        ServerTimeout.SetTimeout(MsgType.SET_DAOJU.ToString(), 3);
     }
 
     public void buyDaoju(int daoju1, int num1, int daoju2, int num2, int daoju3, int num3, int daoju4, int num4)
     {
         MainSeverCOM.getInstance().server.buyDaoju(daoju1, num1, daoju2, num2, daoju3, num3, daoju4, num4);
-        byte resp = 14;
-        ServerTimeout.SetTimeout(resp.ToString(), 3);
+        ServerTimeout.SetTimeout(MsgType.BUY_DAOJU.ToString(), 3);
     }
 
     public void getRoleInfo(int id)
     {
         MainSeverCOM.getInstance().server.getRoleInfo(id);
-        byte resp = 15;
-        ServerTimeout.SetTimeout(resp.ToString(), 3);
+        ServerTimeout.SetTimeout(MsgType.GET_ROLE.ToString(), 3);
     }
 
     public void setRoleArm(int arm)
     {
         Debug.LogWarning("arm=" + arm);
         MainSeverCOM.getInstance().server.setRoleArm(arm);
-        byte resp = 17;
-        ServerTimeout.SetTimeout(resp.ToString(), 3);
+        ServerTimeout.SetTimeout(MsgType.SET_ARM.ToString(), 3);
     }
 
     public void getEquip()
     {
         MainSeverCOM.getInstance().server.getEquip();
-        byte resp = 18;
-        ServerTimeout.SetTimeout(resp.ToString(), 3);
+        ServerTimeout.SetTimeout(MsgType.GET_EQUIP.ToString(), 3);
     }
 
     public void setEquip(int index, int equipid)
@@ -108,94 +99,81 @@ public class ServerSend
         MainSeverCOM.getInstance().server.setEquip(index, equipid);
         // Reply codes do not follow method order (setEquip uses 16, getEquip 18). The key must
         // match the reply code, not the call sequence.
-        byte resp = 16;
-        ServerTimeout.SetTimeout(resp.ToString(), 3);
+        ServerTimeout.SetTimeout(MsgType.SET_EQUIP.ToString(), 3);
     }
 
     public void getTeams(int startnum, int endnum)
     {
         MainSeverCOM.getInstance().server.getTeams(startnum, endnum);
-        byte resp = 23;
-        ServerTimeout.SetTimeout(resp.ToString(), 3);
+        ServerTimeout.SetTimeout(MsgType.GET_TEAMS.ToString(), 3);
     }
 
     public void getTeamInfo(int tid)
     {
         MainSeverCOM.getInstance().server.getTeamInfo(tid);
-        byte resp = 24;
-        ServerTimeout.SetTimeout(resp.ToString(), 3);
+        ServerTimeout.SetTimeout(MsgType.GET_TEAMINFO.ToString(), 3);
     }
 
     public void createTeam(string name, int pic)
     {
         MainSeverCOM.getInstance().server.createTeam(name, pic);
 
-        byte resp = 26;
-        ServerTimeout.SetTimeout(resp.ToString(), 3);
+        ServerTimeout.SetTimeout(MsgType.CREATE_TEAM.ToString(), 3);
     }
 
     public void exitTeam()
     {
         MainSeverCOM.getInstance().server.exitTeam();
 
-        byte resp = 27;
-        ServerTimeout.SetTimeout(resp.ToString(), 3);
+        ServerTimeout.SetTimeout(MsgType.QUIT_TEAM.ToString(), 3);
     }
 
     public void getTeamUser(int tid, int startNum, int endNum)
     {
         MainSeverCOM.getInstance().server.getTeamUser(tid, startNum, endNum);
-        byte resp = 28;
-        ServerTimeout.SetTimeout(resp.ToString(), 3);
+        ServerTimeout.SetTimeout(MsgType.GET_TEAMUSER.ToString(), 3);
     }
 
     public void findTeam(string name)
     {
         MainSeverCOM.getInstance().server.findTeam(name);
-        byte resp = 25;
-        ServerTimeout.SetTimeout(resp.ToString(), 3);
+        ServerTimeout.SetTimeout(MsgType.FIND_TEAM.ToString(), 3);
     }
 
     public void addFriend(int fid)
     {
         MainSeverCOM.getInstance().server.addFriend(fid);
-        byte resp = 20;
-        ServerTimeout.SetTimeout(resp.ToString(), 3);
+        ServerTimeout.SetTimeout(MsgType.ADD_FRIEND.ToString(), 3);
     }
 
     public void removeFriend(int fid)
     {
         MainSeverCOM.getInstance().server.removeFriend(fid);
-        byte resp = 21;
-        ServerTimeout.SetTimeout(resp.ToString(), 3);
+        ServerTimeout.SetTimeout(MsgType.DEL_FRIEND.ToString(), 3);
     }
 
     public void getFriends(long rid, int startNum, int endNum)
     {
         MainSeverCOM.getInstance().server.getFriends(rid, startNum, endNum);
-        byte resp = 19;
-        ServerTimeout.SetTimeout(resp.ToString(), 3);
+        ServerTimeout.SetTimeout(MsgType.GET_FRIENDS.ToString(), 3);
     }
 
     public void findFriend(string name)
     {
         MainSeverCOM.getInstance().server.findFriend(name);
-        byte resp = 22;
-        ServerTimeout.SetTimeout(resp.ToString(), 3);
+        ServerTimeout.SetTimeout(MsgType.FIND_FRIEND.ToString(), 3);
     }
 
     public void joinTeam(int tid)
     {
         MainSeverCOM.getInstance().server.joinTeam(tid);
-        byte resp = 31;
-        ServerTimeout.SetTimeout(resp.ToString(), 3);
+        ServerTimeout.SetTimeout(MsgType.JOIN_TEAM.ToString(), 3);
     }
 
     public void kickTeamUser(int rid)
     {
         MainSeverCOM.getInstance().server.kickTeamUser(rid);
-        byte resp = 30;
-        ServerTimeout.SetTimeout(resp.ToString(), 3);
+        ServerTimeout.SetTimeout(MsgType.KICK_TEAMUSER.ToString(), 3);
     }
 
     /// <summary>
@@ -211,22 +189,19 @@ public class ServerSend
     public void getLevel()
     {
         MainSeverCOM.getInstance().server.getLevel();
-        byte resp = 34;
-        ServerTimeout.SetTimeout(resp.ToString(),3);
+        ServerTimeout.SetTimeout(MsgType.GET_LEVEL.ToString(),3);
     }
 
     public void getShopItemList()
     {
         MainSeverCOM.getInstance().server.getShopItemList();
-        byte resp = 35;
-        ServerTimeout.SetTimeout(resp.ToString(),3);
+        ServerTimeout.SetTimeout(MsgType.GETSHOPITEMLIST.ToString(),3);
     }
 
     public void getUserMoney()
     {
         MainSeverCOM.getInstance().server.getUserMoney();
-        byte resp = 36;
-        ServerTimeout.SetTimeout(resp.ToString(),3);
+        ServerTimeout.SetTimeout(MsgType.GETUSERMONEY.ToString(),3);
     }
 
     /// <summary>

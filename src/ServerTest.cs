@@ -102,11 +102,11 @@ public class ServerTest : MonoBehaviour {
 			LoginSeverCOM.getInstance().DisConnect();
 			break;
 		//链接登录服务器成功
-		case 1:
+		case ServerEventArgs.Event.CONNECT:
 			Debug.Log("链接成功");
 			break;
 		//链接登录服务器失败
-		case 2:
+		case ServerEventArgs.Event.CONNECT_FAIL:
 			Debug.Log("链接失败");
 			break;
 		}
@@ -146,38 +146,38 @@ public class ServerTest : MonoBehaviour {
 		print(msg);
 		switch(cmd)
 		{
-		case 55:
+		case MsgType.NOTREADY:
 			print("[游戏服NOTREADY] 玩家还未准备");
 			break;
-		case 56:
+		case MsgType.CMD_STARTGAME:
 			print("[游戏服CMD_STARTGAME] 游戏准备完成");
 			// Base game data is requested only once the server reports the game start, through the
 			// delayed coroutine.
 			StartCoroutine(sendTest());
 			break;
-		case 3:
+		case MsgType.CONNECTION:
 			print("[游戏服CONNECTION] 链接成功");
 			// Game login is sent as soon as the socket connects, with the current name, the stored
 			// token and the fixed room name.
 			loginGameServer (name, ServerGlobal.token, roomName);
 			break;
-		case 4:
+		case MsgType.CONNECTION_LOST:
 			print("[游戏服CONNECTION_LOST] 链接失败");
 			break;
-		case 6:
+		case MsgType.ROOM_JOIN:
 			print("######################");
 			print("[游戏服ROOM_JOIN] 登录房间成功");
 			// Prints data as an error even though this case reports a successful room join.
 			print("[游戏服ROOM_JOIN] Error: " + data);
 			break;
-		case 1:
+		case MsgType.LOGIN:
 			print("[游戏服LOGIN] 登录成功");
 			break;
-		case 2:
+		case MsgType.LOGIN_ERROR:
 			print("[游戏服LOGIN_ERROR] 登录失败");
 			break;
 		//初始化游戏信息
-		case 50:
+		case MsgType.CMD_INIT:
 			print("[游戏服CMD_INIT] 收到游戏基础信息");
 			// The "as" cast yields null for an unexpected payload type, and the dereference below
 			// would then throw NullReferenceException.
@@ -187,7 +187,7 @@ public class ServerTest : MonoBehaviour {
 			print(gameInfo.nodes.Count);
 			break;
 
-		case 51:
+		case MsgType.CMD_MSG:
 			MsgInfo msginfo = data as MsgInfo;
 			print("[游戏服CMD_MSG] 收到 msginfo......................." + msginfo.type);
 			// Message types are checked in the order written rather than by number; each branch
@@ -392,50 +392,50 @@ public class ServerTest : MonoBehaviour {
 		print(cmd + "|--------------|" + msg);
 		switch(cmd)
 		{
-		case 3:
+		case MsgType.CONNECTION:
 			print("[主]链接成功");
 			// Main server login runs on connect and depends on the token stored by the
 			// login-server reply.
 			loginMainServer(name,ServerGlobal.token);
 			break;
-		case 4:
+		case MsgType.CONNECTION_LOST:
 			break;
-		case 6:
+		case MsgType.ROOM_JOIN:
 			// The request sequence starts only after the room join (cmd 6), not on login (cmd 1).
 			StartCoroutine (sendMainTest ());
 			print("进入房间成功");
 			break;
 
-		case 1:
+		case MsgType.LOGIN:
 			print("[主]登录成功");
 			break;
 
-		case 2:
+		case MsgType.LOGIN_ERROR:
 			break;
 
-		case 32:
+		case MsgType.BASE_INFO:
 			BaseInfoResp baseinforesp = args.data as BaseInfoResp;
 			print (baseinforesp.username);
 			print (baseinforesp.money);
 			print (baseinforesp.gem);
 			break;
 
-		case 11:
+		case MsgType.GET_SERVER:
 			GetServerResp getserverresp = data as GetServerResp;
 			print (getserverresp.servers.Count);
 			break;
 
-		case 12:
+		case MsgType.GET_DAOJU:
 			GetDaojuResp getdaojurs = data as GetDaojuResp;
 			print (getdaojurs.num);
 			break;
 
-		case 13:
+		case MsgType.SET_DAOJU:
 			SetDaojuResp setdaojurs = data as SetDaojuResp;
 			print (setdaojurs.ErrNO);
 			break;
 
-		case 14:
+		case MsgType.BUY_DAOJU:
 			BuyDaojuResp buydaojurs = data as BuyDaojuResp;
 			// Reads the first item without a count check; an empty items list throws
 			// ArgumentOutOfRangeException.
@@ -444,118 +444,118 @@ public class ServerTest : MonoBehaviour {
 			print (buydaojurs.ErrNO);
 			break;
 
-		case 15:
+		case MsgType.GET_ROLE:
 			RoleInfoResp roleinforesp = data as RoleInfoResp;
 			break;
 
-		case 17:
+		case MsgType.SET_ARM:
 			SetRoleArmResp setrolearmresp = data as SetRoleArmResp;
 			break;
 
-		case 16:
+		case MsgType.SET_EQUIP:
 			SetEquipResp setequipresp = data as SetEquipResp;
 			break;
 
-		case 18:
+		case MsgType.GET_EQUIP:
 			GetEquipResp getequipresp = data as GetEquipResp;
 			break;
 
-		case 19:
+		case MsgType.GET_FRIENDS:
 			GetFriendResp getfriendresp = data as GetFriendResp;
 			List<FriendInfo> friendinfo = getfriendresp.users;
 			break;
 
-		case 20:
+		case MsgType.ADD_FRIEND:
 			AddFriendResp addFriend = data as AddFriendResp;
 			break;
 
-		case 21:
+		case MsgType.DEL_FRIEND:
 			RemoveFriendResp removefriendresp = data as RemoveFriendResp;
 			break;
 
-		case 22:
+		case MsgType.FIND_FRIEND:
 			FindFriendResp findfriendresp = data as FindFriendResp;
 			print(findfriendresp.users.Count);
 			break;
 
-		case 23:
+		case MsgType.GET_TEAMS:
 			GetTeamResq getteamresq = data as GetTeamResq;
 			print (getteamresq.teams.Count);
 			break;
 
-		case 26:
+		case MsgType.CREATE_TEAM:
 			CreateTeamResp createteamresp = data as CreateTeamResp;
 			print (createteamresp.ErrNO);
 			break;
 
-		case 27:
+		case MsgType.QUIT_TEAM:
 			ExitTeamResp exitteamresp = data as ExitTeamResp;
 			print (exitteamresp.ErrNO);
 			break;
 
-		case 28:
+		case MsgType.GET_TEAMUSER:
 			GetTeamUserResp getteamuserresp= data as GetTeamUserResp;
 			print (getteamuserresp.users.Count);
 			break;
 
-		case 29:
+		case MsgType.REMOVE_TEAM:
 			RemoveTeamResp removeteamresp = data as RemoveTeamResp;
 			print (removeteamresp.ErrNO);
 			break;
 
-		case 25:
+		case MsgType.FIND_TEAM:
 			FindTeamResp findteamresp = data as FindTeamResp;
 			print (findteamresp.teams.Count);
 			break;
 
-		case 24:
+		case MsgType.GET_TEAMINFO:
 			GetTeamInfoResp getteaminforesp = data as GetTeamInfoResp;
 			print (getteaminforesp.ErrNO);
 			print (getteaminforesp.tname);
 			break;
 
-		case 31:
+		case MsgType.JOIN_TEAM:
 			JoinTeamResp jointeamresp = data as JoinTeamResp;
 			print(jointeamresp.ErrNO);
 			break;
 
-		case 30:
+		case MsgType.KICK_TEAMUSER:
 			KickTeamUserResp kickteamuserresp = data as KickTeamUserResp;
 			print (kickteamuserresp.ErrNO);
 			break;
 
-		case 34:
+		case MsgType.GET_LEVEL:
 			GetLevelRespMsg getlevelrespmsg = data as GetLevelRespMsg;
 			print (getlevelrespmsg.level);
 			print (getlevelrespmsg.levels);
 			break;
 
-		case 33:
+		case MsgType.GET_USERRANK:
 			GetUserListResp getuserlistresp = data as GetUserListResp;
 			print (getuserlistresp.users.Count);
 			print (getuserlistresp.totalNum);
 			break;
 
 		//获取用户游戏信息
-		case 61:
+		case MsgType.GETUSERGAMEINFO:
 			GetGameUserInfoResp getgameuserinforesp = data as GetGameUserInfoResp;
 			break;
 
 		//使用道具请求返回信息
-		case 62:
+		case MsgType.USEDAOJU:
 			UseDaojuResp usedaojuresp = data as UseDaojuResp;
 			break;
 
-		case 35:
+		case MsgType.GETSHOPITEMLIST:
 			GetShopItemListResp getshopitemlistresp = data as GetShopItemListResp;
 			break;
 
-		case 36:
+		case MsgType.GETUSERMONEY:
 			GetUserMoneyResp getusermoneyresp = data as GetUserMoneyResp;
 			print (getusermoneyresp.money);
 			break;
 
-		case 37:
+		case MsgType.SENDROOMINFO:
 			SendGameRoomInfoMsg sendgameroominfomsg = data as SendGameRoomInfoMsg;
 			print ("收到房间信息...");
 			print (sendgameroominfomsg.ip);
@@ -563,26 +563,26 @@ public class ServerTest : MonoBehaviour {
 			print (sendgameroominfomsg.roomname);
 			break;
 
-		case 63:
+		case MsgType.GETUSERLUCKYDRAW_PVE:
 			SetUserLuckyDrawResp setuserluckydrawresp = data as SetUserLuckyDrawResp;
 			print (setuserluckydrawresp.iid);
 			break;
 
-		case 64:
+		case MsgType.GETUSERLUCKYDRAW_PVP:
 			UserLuckDrawPVPResp userluckdrawpvpresp = data as UserLuckDrawPVPResp;
 			print (userluckdrawpvpresp.iid);
 			break;
 
-		case 38:
+		case MsgType.CHECKORDER:
 			CheckOrderResp checkorderresp = data as CheckOrderResp;
 			print (checkorderresp.errno);
 			print (checkorderresp.money);
 			break;
-		case 40:
+		case MsgType.USERSHAREAWARD:
 			UserShareAwardResp userShareawardresp = data as UserShareAwardResp;
 			print (userShareawardresp.money);
 			break;
-		case 41:
+		case MsgType.PVPOPENFLAG:
 			PvpOpenFlagResp pvpOpenFlagresp = data as PvpOpenFlagResp;
 			print (pvpOpenFlagresp.flag);
 			break;

@@ -44,7 +44,7 @@ public class ShareDirect : MonoBehaviour
         StepSaveLog.RecordStartTime(Global.SaveStep.Share_Click);
         StepSaveLog.RecordEndTime(Global.SaveStep.Share_Click);
         //微信延迟10秒才返回
-        StartCoroutine(Global.ShareDirect(1));
+        StartCoroutine(Global.ShareDirect((int)ShareLis.ShareType.Friend));
     }
     
     public void OnGroupClick()
@@ -56,6 +56,6 @@ public class ShareDirect : MonoBehaviour
         StepSaveLog.RecordEndTime(Global.SaveStep.Share_Click);
 
         //微信延迟10秒才返回
-        StartCoroutine(Global.ShareDirect(2));
+        StartCoroutine(Global.ShareDirect((int)ShareLis.ShareType.Group));
     }
 }

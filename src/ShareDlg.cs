@@ -57,7 +57,7 @@ public class ShareDlg : DlgBase
         m_IsDirtectQuit = false;
         ConfAndroid.ShareFriend(m_SareNote.WX_Share_Title, m_SareNote.WX_Share_Content, m_SareNote.WX_Share_Url);
         //微信延迟10秒才返回
-        StartCoroutine(Global.ShareDirect(1));
+        StartCoroutine(Global.ShareDirect((int)ShareLis.ShareType.Friend));
 
         StepSaveLog.RecordStartTime(Global.SaveStep.Share_Click);
         StepSaveLog.RecordEndTime(Global.SaveStep.Share_Click);
@@ -74,7 +74,7 @@ public class ShareDlg : DlgBase
         ConfAndroid.ShareGroup(m_SareNote.WX_Share_Title, m_SareNote.WX_Share_Content, m_SareNote.WX_Share_Url);
 
         //微信延迟10秒才返回
-        StartCoroutine(Global.ShareDirect(2));
+        StartCoroutine(Global.ShareDirect((int)ShareLis.ShareType.Group));
     }
 
     public void SetNote(string  sNote)
@@ -129,10 +129,10 @@ public class ShareDlg : DlgBase
                     case ShareLis.ShareType.Friend:
                         // The reward argument follows ShareLis.Type: 1 for friend, 2 for group. A
                         // response with neither type requests no reward.
-                        ServerMng.Send.userShareAward(1);
+                        ServerMng.Send.userShareAward((int)ShareLis.ShareType.Friend);
                         break;
                     case ShareLis.ShareType.Group:
-                        ServerMng.Send.userShareAward(2);
+                        ServerMng.Send.userShareAward((int)ShareLis.ShareType.Group);
                         break;
                 }
                 // Delayed so the success note stays visible for a second before hiding.

@@ -40,7 +40,7 @@ public class ShareGroup : MonoBehaviour
                 }
                 // Always requests the group reward (2), because this component only shares to
                 // groups.
-                ServerMng.Send.userShareAward(2);
+                ServerMng.Send.userShareAward((int)ShareLis.ShareType.Group);
 
                 break;
         }

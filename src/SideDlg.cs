@@ -246,7 +246,7 @@ public class SideDlg : MonoBehaviour
 		print(message);
 		switch (cmd)
 		{
-		case 19:
+		case MsgType.GET_FRIENDS:
 		{
 			GetFriendResp getFriendResp = data as GetFriendResp;
 			List<FriendInfo> users = getFriendResp.users;
@@ -296,7 +296,7 @@ public class SideDlg : MonoBehaviour
 			this.m_SideTeamMemberContainer.RefreshPage(Global.GetPageInFormat(getFriendResp.totalNum, this.m_ServerPage.PageLen, this.m_ServerPage.CurPage));
 			break;
 		}
-		case 21:
+		case MsgType.DEL_FRIEND:
 		{
 			RemoveFriendResp removeFriendResp = data as RemoveFriendResp;
 			print("ErrNO" + removeFriendResp.ErrNO);
@@ -305,7 +305,7 @@ public class SideDlg : MonoBehaviour
 				this.m_ComNote.ShowNote("删除好友成功!", Global.UlColor.Green, 2f);
 				this.m_ServerPage.GetCurPage();
 				// The flag is set after the page request is sent. It must be set before the reply
-				// arrives so that case 19 can step back from an emptied page.
+				// arrives so that the GET_FRIENDS case can step back from an emptied page.
 				this.m_isDeleteOnce = true;
 			}
 			else if (removeFriendResp.ErrNO == 28)
@@ -318,7 +318,7 @@ public class SideDlg : MonoBehaviour
 			}
 			break;
 		}
-		case 22:
+		case MsgType.FIND_FRIEND:
 		{
 			FindFriendResp findFriendResp = data as FindFriendResp;
 			print(findFriendResp.users.Count);

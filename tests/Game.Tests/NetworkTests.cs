@@ -138,7 +138,7 @@ public class NetworkTests
             ServerMng.Send.getTeams(2, 6);
             Assert.True(EngineHost.RunUntil(() => events.Count >= 4, 5));
 
-            Assert.Equal(new byte[] { 3, 1, 6, 23 }, events.Select(e => e.cmd).ToArray());
+            Assert.Equal(new[] { MsgType.CONNECTION, MsgType.LOGIN, MsgType.ROOM_JOIN, MsgType.GET_TEAMS }, events.Select(e => e.cmd).ToArray());
             Assert.Equal("p1\ntok", Encoding.UTF8.GetString(peer.Got["1"]));
             Assert.True(MainSeverCOM.getInstance().server.isLogin);
             var req = ProtobufUtility.DeserializeProtobuf<GetTeamReq>(peer.Got["13"]);
