@@ -54,8 +54,8 @@ public class AdventureMistGiftContainer : MonoBehaviour
         AdventureMng.GiftData giftData = new AdventureMng.GiftData();
         // NGUI's RandomRange includes both ends, so all three cases can occur. The result is one
         // kind of reward only; the other fields keep their defaults.
-        int iRnom = NGUITools.RandomRange(1, 3);
-        switch (iRnom)
+        int iKind = NGUITools.RandomRange(1, 3);
+        switch (iKind)
         {
             case 1:
                 giftData.Coin = NGUITools.RandomRange(1, 10);
@@ -78,23 +78,23 @@ public class AdventureMistGiftContainer : MonoBehaviour
     /// <summary>
     /// Only the real reward comes from the caller. The two other boxes get rewards from GetRandom.
     /// </summary>
-    public void Set(AdventureMng.GiftData giftDataList)
+    public void Set(AdventureMng.GiftData giftData)
     {
-        m_GiftData = giftDataList;
+        m_GiftData = giftData;
         m_GiftData_Other1 = GetRandom();
         m_GiftData_Other2 = GetRandom();
     }
 
-    public void Set(AdventureMng.GiftData giftDataList, AdventureMng.GiftData giftDataList_Other1, AdventureMng.GiftData giftDataList_Other2)
+    public void Set(AdventureMng.GiftData giftData, AdventureMng.GiftData giftData_Other1, AdventureMng.GiftData giftData_Other2)
     {
-        m_GiftData = giftDataList;
-        m_GiftData_Other1 = giftDataList_Other1;
-        m_GiftData_Other2 = giftDataList_Other2;
+        m_GiftData = giftData;
+        m_GiftData_Other1 = giftData_Other1;
+        m_GiftData_Other2 = giftData_Other2;
     }
 
-    public void SetFix(AdventureMng.GiftData giftDataList)
+    public void SetFix(AdventureMng.GiftData giftData)
     {
-        m_GiftFixData = giftDataList;
+        m_GiftFixData = giftData;
     }
 
     public void ShowAllGift()

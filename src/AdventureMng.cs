@@ -558,7 +558,7 @@ public class AdventureMng : DraggablePanel
                 if (m_CurLevel != Level.Lava_L6)
                 {
                     // The next stage after the last one cleared becomes the unlock level.
-                    m_unLockLevel = (Level)m_CurLevel + 1;
+                    m_unLockLevel = m_CurLevel + 1;
                     // m_LastUnlockLevel is static, so it survives reloading the scene. A change
                     // since the last visit means a new stage was cleared and its reward is
                     // granted. Zero means first visit, so no reward is given.

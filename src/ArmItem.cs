@@ -44,16 +44,16 @@ public class ArmItem : MonoBehaviour
         }
         else
         {
-            long Time = 0;
+            long unlockTime = 0;
             switch (roleData.ArmData.ID)
             {
-                case 1:Time = roleData.UnlockTime1; break;
-                case 2:Time = roleData.UnlockTime2; break;
-                case 3:Time = roleData.UnlockTime3; break;
-                case 4:Time = roleData.UnlockTime4; break;
-                case 5:Time = roleData.UnlockTime5; break;
+                case 1:unlockTime = roleData.UnlockTime1; break;
+                case 2:unlockTime = roleData.UnlockTime2; break;
+                case 3:unlockTime = roleData.UnlockTime3; break;
+                case 4:unlockTime = roleData.UnlockTime4; break;
+                case 5:unlockTime = roleData.UnlockTime5; break;
             }
-            m_ulTime.text = GetTimeSpan(Time);
+            m_ulTime.text = GetTimeSpan(unlockTime);
         }
 	}
 	/// <summary>

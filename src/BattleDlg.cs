@@ -334,13 +334,13 @@ public class BattleDlg : DlgBase {
     #region 服务器端初始化回调
     void onCallBack_Main(MServerEventArgs args)
     {
-        byte errno = args.cmd;
+        byte cmd = args.cmd;
         System.Object obj = args.data;
-        string erro = args.msg;
+        string sMsg = args.msg;
 
-        print(erro);
+        print(sMsg);
 
-        switch (errno)
+        switch (cmd)
         {
             // Both containers are rebuilt before the delayed calls, and the 0.1 s delay lets the
             // new items exist before scaling.
@@ -362,16 +362,16 @@ public class BattleDlg : DlgBase {
 
 
             case MsgType.SET_DAOJU:
-                com.obsarix.proto.SetDaojuResp setreq = obj as com.obsarix.proto.SetDaojuResp;
-                print(setreq.ErrNO);
+                com.obsarix.proto.SetDaojuResp setResp = obj as com.obsarix.proto.SetDaojuResp;
+                print(setResp.ErrNO);
                 // Counts occupied slots in the reply; stays 0 when ErrNO is non-zero.
                 int setpropcount = 0;
-                if (setreq.ErrNO == 0)
+                if (setResp.ErrNO == 0)
                 {
-                    Global.getInstance().SetPropInUse(setreq);
-                    setpropcount += setreq.c_props1 > 0 ? 1 : 0;
-                    setpropcount += setreq.c_props2 > 0 ? 1 : 0;
-                    setpropcount += setreq.c_props3 > 0 ? 1 : 0;
+                    Global.getInstance().SetPropInUse(setResp);
+                    setpropcount += setResp.c_props1 > 0 ? 1 : 0;
+                    setpropcount += setResp.c_props2 > 0 ? 1 : 0;
+                    setpropcount += setResp.c_props3 > 0 ? 1 : 0;
                 }
                 if (SetPropDone != null)
                 {
@@ -384,10 +384,10 @@ public class BattleDlg : DlgBase {
                 RefreshItemBtnsEffect();
                 break;
             case MsgType.GET_SERVER:
-                GetServerResp serverreq = obj as GetServerResp;
-                print(serverreq.servers.Count);
+                GetServerResp serverResp = obj as GetServerResp;
+                print(serverResp.servers.Count);
                 m_ServerInfoDataList.Clear();
-                foreach (var a in serverreq.servers)
+                foreach (var a in serverResp.servers)
                 {
                     ServerInfoData CurData = new ServerInfoData();
                     CurData.Name = a.nickname;
@@ -452,7 +452,7 @@ public class BattleDlg : DlgBase {
                 
         }
         // Runs for every command, including unhandled ones.
-        Global.ServerComProcess(errno);
+        Global.ServerComProcess(cmd);
     }
     #endregion
 

@@ -20,8 +20,8 @@ public class BattlePropBeChoseContainer : MonoBehaviour {
     public void Clear()
     {
         // Inactive children are skipped, so the hidden prefab is not collected either way.
-        ObjItem[] atem = gameObject.GetComponentsInChildren<ObjItem>(false);
-        foreach (ObjItem b in atem)
+        ObjItem[] items = gameObject.GetComponentsInChildren<ObjItem>(false);
+        foreach (ObjItem b in items)
         {
             if (b.gameObject != m_prefabObjItem)
             {

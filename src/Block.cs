@@ -89,12 +89,12 @@ public class Block : MonoBehaviour
     private void HPChangeHandler(int val)
     {
         // Read before hp is overwritten, so it reflects the value prior to this change.
-        bool needExt = hp == 0;
+        bool wasZero = hp == 0;
         hp = val;
         //改变贴图效果
         StartCoroutine("ToChangeHP");
         //爆炸效果
-        if (!needExt) {
+        if (!wasZero) {
             StartCoroutine("ToEx");
         }
     }

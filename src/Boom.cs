@@ -142,10 +142,10 @@ public class Boom : MonoBehaviour
         //爆炸是威胁要判断
         activeUid = (activeUid == 0) ? boomInfo.uid : activeUid;
         string comKey = "player" + GameSetting.func.StringFormat(activeUid);
-        bool isCom = GameSetting.attr.gameObjectDictionary.ContainsKey(comKey);
+        bool hasAttacker = GameSetting.attr.gameObjectDictionary.ContainsKey(comKey);
         // With a known attacker, a hub is destroyed only when it belongs to a different team from
         // that player.
-        if (isCom) {
+        if (hasAttacker) {
             if (activeUid == GameSetting.attr.uid) {
                 if (GameSetting.attr.team != destroyHub.type) {
                     destroyHub.HubDestroy();
@@ -229,25 +229,25 @@ public class Boom : MonoBehaviour
                 //高度不一致,是障碍物或砖块遮挡，那么不增加威胁判断
                 bool isObstacle = Mathf.Abs(transform.position.y - GameSetting.func.PosToVector3(pos).y) > 0.5f;
                 //先判断障碍物
-                bool oDestroy = GameSetting.attr.gameObjectDictionary.ContainsKey(oKey);
+                bool hasObstacle = GameSetting.attr.gameObjectDictionary.ContainsKey(oKey);
                 //再判断砖块、基地
-                bool bDestroy = GameSetting.attr.gameObjectDictionary.ContainsKey(bKey);
-                bool hDestroy = GameSetting.attr.gameObjectDictionary.ContainsKey(hKey);
-                bool dDestroy = GameSetting.attr.gameObjectDictionary.ContainsKey(dKey);
+                bool hasBlock = GameSetting.attr.gameObjectDictionary.ContainsKey(bKey);
+                bool hasHub = GameSetting.attr.gameObjectDictionary.ContainsKey(hKey);
+                bool hasDanger = GameSetting.attr.gameObjectDictionary.ContainsKey(dKey);
 
-                bool mDestroy = GameSetting.attr.gameObjectDictionary.ContainsKey("near" + GameSetting.func.StringFormat(pos));
-                bool bhDestroy = GameSetting.attr.gameObjectDictionary.ContainsKey("bluehome" + GameSetting.func.StringFormat(pos));
-                bool rhDestroy = GameSetting.attr.gameObjectDictionary.ContainsKey("redhome" + GameSetting.func.StringFormat(pos));
+                bool hasNear = GameSetting.attr.gameObjectDictionary.ContainsKey("near" + GameSetting.func.StringFormat(pos));
+                bool hasBlueHome = GameSetting.attr.gameObjectDictionary.ContainsKey("bluehome" + GameSetting.func.StringFormat(pos));
+                bool hasRedHome = GameSetting.attr.gameObjectDictionary.ContainsKey("redhome" + GameSetting.func.StringFormat(pos));
 
-                if (oDestroy || isObstacle || mDestroy || bhDestroy || rhDestroy) {
+                if (hasObstacle || isObstacle || hasNear || hasBlueHome || hasRedHome) {
                     //遇到障碍物或物体遮挡，则停止增加威胁
                     break;
-                } else if (bDestroy || hDestroy) {
+                } else if (hasBlock || hasHub) {
                     //遇到物品，则停止增加威胁
                     break;
                 } else {
                     //不销毁，增加该点到威胁字典中
-                    if (!dDestroy) {
+                    if (!hasDanger) {
                         // Danger cells are stored with a null object; only the key matters.
                         GameSetting.attr.gameObjectDictionary.Add(dKey, null);
                     }
@@ -315,19 +315,19 @@ public class Boom : MonoBehaviour
         //高度不一致,是障碍物或砖块遮挡，那么不销毁
         bool isObstacle = Mathf.Abs(transform.position.y - GameSetting.func.PosToVector3(pos).y) > 0.5f;
         //先判断障碍物
-        bool oDestroy = GameSetting.attr.gameObjectDictionary.ContainsKey(oKey);
+        bool hasObstacle = GameSetting.attr.gameObjectDictionary.ContainsKey(oKey);
         //再判断砖块、基地
-        bool bDestroy = GameSetting.attr.gameObjectDictionary.ContainsKey(bKey);
-        bool hDestroy = GameSetting.attr.gameObjectDictionary.ContainsKey(hKey);
-        bool dDestroy = GameSetting.attr.gameObjectDictionary.ContainsKey(dKey);
-        bool tDestroy = GameSetting.attr.gameObjectDictionary.ContainsKey(tKey);
-        bool mDestroy = GameSetting.attr.gameObjectDictionary.ContainsKey(mKey);
-        bool bhDestroy = GameSetting.attr.gameObjectDictionary.ContainsKey(bhKey);
-        bool rhDestroy = GameSetting.attr.gameObjectDictionary.ContainsKey(rhKey);
+        bool hasBlock = GameSetting.attr.gameObjectDictionary.ContainsKey(bKey);
+        bool hasHub = GameSetting.attr.gameObjectDictionary.ContainsKey(hKey);
+        bool hasDanger = GameSetting.attr.gameObjectDictionary.ContainsKey(dKey);
+        bool hasTool = GameSetting.attr.gameObjectDictionary.ContainsKey(tKey);
+        bool hasNear = GameSetting.attr.gameObjectDictionary.ContainsKey(mKey);
+        bool hasBlueHome = GameSetting.attr.gameObjectDictionary.ContainsKey(bhKey);
+        bool hasRedHome = GameSetting.attr.gameObjectDictionary.ContainsKey(rhKey);
         
         // Obstacles, height gaps, near cells and both home bases stop the blast before any fire is
         // drawn there.
-        if (oDestroy || isObstacle || mDestroy || bhDestroy || rhDestroy) {
+        if (hasObstacle || isObstacle || hasNear || hasBlueHome || hasRedHome) {
             //遇到障碍物或物体遮挡，则停止销毁
             return true;
         } else {
@@ -335,17 +335,17 @@ public class Boom : MonoBehaviour
             GameObject fire = Instantiate(fireExObject, vect, Quaternion.identity) as GameObject;
             fire.transform.parent = GameObject.Find("Explosions").transform;
             //移除威胁
-            if (dDestroy) {
+            if (hasDanger) {
                 // Once the cell has burned it is no longer a danger for computer opponents.
                 GameSetting.attr.gameObjectDictionary.Remove(dKey);
             }
             
-            if (bDestroy) {
+            if (hasBlock) {
                 //触碰砖块，销毁砖块，停止继续销毁
-                ToDestroyBlock(GameSetting.attr.gameObjectDictionary[bKey], tDestroy, tKey);
+                ToDestroyBlock(GameSetting.attr.gameObjectDictionary[bKey], hasTool, tKey);
                 // A block absorbs the blast even if it survives with HP left.
                 return true;
-            } else if (hDestroy) {
+            } else if (hasHub) {
                 //遇到基地，销毁基地
                 ToDestroyHub(GameSetting.attr.gameObjectDictionary[hKey]);
                 //遇到基地,停止继续销毁
@@ -490,9 +490,9 @@ public class Boom : MonoBehaviour
 	        if (explosionPoint.x >= 0 && explosionPoint.x < GameSetting.attr.cols && explosionPoint.z >= 0 
 	            && explosionPoint.z < GameSetting.attr.rows) {
 	            //开始判断阻挡，每个方向只会执行一次爆炸，注意内部break和return的使用！
-	            bool isDestroy = ToDestroyPoint(explosionPoint);
+	            bool isStopped = ToDestroyPoint(explosionPoint);
 	            //终断继续销毁
-                if (isDestroy) {
+                if (isStopped) {
                     break;
                 }
 	        }

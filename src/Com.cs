@@ -35,7 +35,7 @@ public class Com : MonoBehaviour {
 	public int toDir;//移动方向
 	
 	private bool isStealth, isAddScored;//开启隐身效果
-	private Color c = Color.white;//设置person颜色
+	private Color roleColor = Color.white;//设置person颜色
 	
 	private Queue<ComAnimVect> comAnimVectQueue = new Queue<ComAnimVect>();
 	
@@ -211,8 +211,8 @@ public class Com : MonoBehaviour {
 		// (distance 1.7 gives 0.5), up to 2.5 only the radar icon shows, beyond that nothing. A
 		// distance of exactly 2.5 matches no branch and keeps the last look.
 		if (detectionRadius < 1.2f) {
-						c.a = 1f;
-			roleSpriteRenderer.color = c;
+						roleColor.a = 1f;
+			roleSpriteRenderer.color = roleColor;
 						roleSpriteRenderer.enabled = true;
 						roleRadarSpriteRenderer.enabled = true;
 						myName.text = userInfo.name;
@@ -220,26 +220,24 @@ public class Com : MonoBehaviour {
 								conservationGameObject.SetActive (true);
 						}
 				}else if (detectionRadius < 2.2f) {
-						c.a = 2.2f - detectionRadius;
-			roleSpriteRenderer.color = c;
+						roleColor.a = 2.2f - detectionRadius;
+			roleSpriteRenderer.color = roleColor;
 			roleSpriteRenderer.enabled = true;
 			roleRadarSpriteRenderer.enabled = true;
 			myName.text = userInfo.name;
 			if(userInfo.team == 1){
 				// Color takes 0..1 channels, so 255 is clamped to full; the name alpha is half the
 				// body alpha.
-				Color c0 = new Color(0,0,255f,0.5f * c.a);
-				myName.color = c0;
+				myName.color = new Color(0,0,255f,0.5f * roleColor.a);
 			}else{
-				Color c1 = new Color(255f, 0, 0, 0.5f * c.a);
-				myName.color = c1;
+				myName.color = new Color(255f, 0, 0, 0.5f * roleColor.a);
 			}
 			if(isConservation){
 				conservationGameObject.SetActive (true);
 			}
 		} else if (detectionRadius < 2.5f) {
-						c.a = 0;
-			roleSpriteRenderer.color = c;
+						roleColor.a = 0;
+			roleSpriteRenderer.color = roleColor;
 						roleRadarSpriteRenderer.enabled = true;
 						roleSpriteRenderer.enabled = false;
 						myName.text = string.Empty;
@@ -247,8 +245,8 @@ public class Com : MonoBehaviour {
 				conservationGameObject.SetActive (false);
 			}
 				} else if (detectionRadius > 2.5f) {
-			c.a = 0;
-			roleSpriteRenderer.color = c;
+			roleColor.a = 0;
+			roleSpriteRenderer.color = roleColor;
 			roleRadarSpriteRenderer.enabled = false;
 			roleSpriteRenderer.enabled = false;
 			myName.text = string.Empty;
@@ -379,40 +377,40 @@ public class Com : MonoBehaviour {
 			pvegettool = false;
 			break;
 		case 21:
-			int looplf = toPos;
-			int j = toPos;
-			int k = toPos;
-			int xyz = 0;
+			int checkPos = toPos;
+			int landPos = toPos;
+			int startPos = toPos;
+			int step = 0;
 			// The facing index follows the same order, so the step is -cols for down, -1 for left,
 			// +1 for right and +cols for up on a row-major grid.
-			int ql = roleAnimator.GetInteger("DirectionInt");
-			switch(ql){
+			int dir = roleAnimator.GetInteger("DirectionInt");
+			switch(dir){
 			case 0:
-				xyz = -GameSetting.attr.cols;
+				step = -GameSetting.attr.cols;
 				break;
 			case 1:
-				xyz = -1;
+				step = -1;
 				break;
 			case 2:
-				xyz = 1;
+				step = 1;
 				break;
 			case 3:
-				xyz = GameSetting.attr.cols;
+				step = GameSetting.attr.cols;
 				break;	
 			}
 			
 			// The slide checks up to five cells ahead, stops before a blocked cell and stops on
 			// the first cell that holds a prop, so it lands on the prop.
 			for(int i=1; i<6; i++){
-				looplf = k + i * xyz;
-				bool boolIsBlocked = GameSetting.func.IsBlocked(looplf, ql);
+				checkPos = startPos + i * step;
+				bool boolIsBlocked = GameSetting.func.IsBlocked(checkPos, dir);
 				
-				string prop = "prop" + GameSetting.func.StringFormat(looplf);
+				string prop = "prop" + GameSetting.func.StringFormat(checkPos);
 				bool boolContainsKeyProp = GameSetting.attr.gameObjectDictionary.ContainsKey(prop);
 				if(boolIsBlocked){
 					break;
 				}
-				j = looplf;
+				landPos = checkPos;
 				if(boolContainsKeyProp){
 					break;
 				}
@@ -420,7 +418,7 @@ public class Com : MonoBehaviour {
 			
 			//翻滚过去
 			comAI.isSliping = true;
-			ToCoast(j);
+			ToCoast(landPos);
 			pvegettool = true;
 			break;
 		case 22:
@@ -629,16 +627,16 @@ public class Com : MonoBehaviour {
 	/*
 	 * 被炸
 	 */
-	public void BeBoom(int k, int h){
+	public void BeBoom(int killerUid, int ownerUid){
 		if (!GameSetting.attr.isPvP) {
 			if(!isAddScored && !isDeath && !isConservation){
 
 				// A kill or assist is scored once per life for the local player, only against the
 				// other team; isAddScored resets on respawn.
-				if(k == GameSetting.attr.uid && userInfo.team != GameSetting.attr.team){
+				if(killerUid == GameSetting.attr.uid && userInfo.team != GameSetting.attr.team){
 					isAddScored = true;
 					GameSetting.attr.killNum++;
-				}else if(h == GameSetting.attr.uid && userInfo.team != GameSetting.attr.team){
+				}else if(ownerUid == GameSetting.attr.uid && userInfo.team != GameSetting.attr.team){
 					isAddScored = true;
 					GameSetting.attr.helpNum++;
 				}
@@ -692,11 +690,11 @@ public class Com : MonoBehaviour {
 		// synchronism is the gap between the reported cell and the current position; it also
 		// scales movement speed in ChangeState.
 		synchronism = Vector3.Distance(GameSetting.func.PosToVector3(receivePos), transform.position);
-		string f = "vortex" + GameSetting.func.StringFormat(receivePos);
-		bool b = GameSetting.attr.gameObjectDictionary.ContainsKey (f);
+		string vortexKey = "vortex" + GameSetting.func.StringFormat(receivePos);
+		bool onVortex = GameSetting.attr.gameObjectDictionary.ContainsKey (vortexKey);
 		// A gap above 2 onto a vortex cell is treated as a teleport: the character snaps there
 		// instead of walking.
-		if(synchronism > 2 && b){
+		if(synchronism > 2 && onVortex){
 			transform.position = toVect = GameSetting.func.PosToVector3(receivePos);
 			myPos = receivePos;
 		}

@@ -167,8 +167,8 @@ public class ComAI : MonoBehaviour {
     /// </summary>
     void Stuck()
     {
-        bool hasDang = GameSetting.attr.gameObjectDictionary.ContainsKey("boom" + GameSetting.func.StringFormat( me.myPos ));
-        if (hasDang)
+        bool hasBoom = GameSetting.attr.gameObjectDictionary.ContainsKey("boom" + GameSetting.func.StringFormat( me.myPos ));
+        if (hasBoom)
         {
             flee = true;
             float disZ = Mathf.Abs(transform.position.z - meVect.z);
@@ -355,27 +355,27 @@ public class ComAI : MonoBehaviour {
     {
         int toPos = GameSetting.func.Vector3ToPos( v );
 
-        int toLet = 0;
+        int dir = 0;
         if (v.x > meVect.x)
         {
-            toLet = 2;
+            dir = 2;
         }
         else if (v.x < meVect.x)
         {
-            toLet = 1;
+            dir = 1;
         }
         else if (v.z > meVect.z)
         {
-            toLet = 3;
+            dir = 3;
         }
         else if (v.z < meVect.z)
         {
-            toLet = 0;
+            dir = 0;
         }
 
         // Every move request gets a new increasing sendId.
         sendId++;
-        me.MoveTo( toPos, sendId, toLet );
+        me.MoveTo( toPos, sendId, dir );
     }
 
     void LookPlayer()
@@ -528,8 +528,7 @@ public class ComAI : MonoBehaviour {
         int posId = GameSetting.func.Vector3ToPos( wantVect );
         string dangerTileKey = "danger" + GameSetting.func.StringFormat( posId );
         bool hasDangerTile = GameSetting.attr.gameObjectDictionary.ContainsKey( dangerTileKey );
-        bool ret = CanPass( wantVect ) && !hasDangerTile;
-        return ret;
+        return CanPass( wantVect ) && !hasDangerTile;
     }
 
     /// <summary>
@@ -551,8 +550,7 @@ public class ComAI : MonoBehaviour {
         string hubKey = "hub" + GameSetting.func.StringFormat( posId );
         string tileKey = "tile" + GameSetting.func.StringFormat( posId );
 
-        // Despite the name, true means the height gap is too large to step across.
-        bool isHeightConsistency = Mathf.Abs( meVect.y - GameSetting.func.PosToVector3( posId ).y ) > 0.55f;
+        bool isHeightGap = Mathf.Abs( meVect.y - GameSetting.func.PosToVector3( posId ).y ) > 0.55f;
         bool hasBlock = GameSetting.attr.gameObjectDictionary.ContainsKey( blockKey );
         bool hasWater = GameSetting.attr.gameObjectDictionary.ContainsKey( waterKey );
         bool hasObstacle = GameSetting.attr.gameObjectDictionary.ContainsKey( obstacleKey );
@@ -564,7 +562,6 @@ public class ComAI : MonoBehaviour {
             hasTile = GameSetting.attr.gameObjectDictionary[tileKey].go.renderer.enabled;
         }
 
-        bool ret = !hasBlock && !hasWater && !hasObstacle && !hasBoom && !hasHub && !isHeightConsistency && hasTile;
-        return ret;
+        return !hasBlock && !hasWater && !hasObstacle && !hasBoom && !hasHub && !isHeightGap && hasTile;
     }
 }

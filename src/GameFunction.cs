@@ -277,24 +277,24 @@ public partial class GameFunction : MonoBehaviour
 			// Stars run from 1 to 3. With a health pool, each life-ratio threshold passed adds
 			// one, e.g. health 10 and dieNum 2 give 0.8, which is above 0.5 only, so 2 stars.
 			// Without health it is time based: under 30 s gives 3 and under 60 s gives 2.
-			int sc = 1;
+			int stars = 1;
 			if(GameSetting.attr.health > 0) {
-				int towHp = GameSetting.attr.health - GameSetting.attr.dieNum;
-				if((float)towHp / GameSetting.attr.health > 0.5f) {
-					sc++;
+				int leftHp = GameSetting.attr.health - GameSetting.attr.dieNum;
+				if((float)leftHp / GameSetting.attr.health > 0.5f) {
+					stars++;
 				}
-				if((float)towHp / GameSetting.attr.health > 0.85f) {
-					sc++;
+				if((float)leftHp / GameSetting.attr.health > 0.85f) {
+					stars++;
 				}
 			} else {
 				if(gameTime < 30f){
-					sc++;
+					stars++;
 				}
 				if(gameTime < 60f){
-					sc++;
+					stars++;
 				}
 			}
-			GameSetting.attr.gameRoom.FinishLevel(GameSetting.attr.lv, sc);
+			GameSetting.attr.gameRoom.FinishLevel(GameSetting.attr.lv, stars);
 		}
 
 		GameResultMsg msg = new GameResultMsg();
@@ -599,15 +599,15 @@ public partial class GameFunction : MonoBehaviour
 	public int[] SelectStringToIntArr(string str)
 	{
 		List<int> ids = new List<int>();
-		string[] s1 = str.Split(',');
-		foreach(string s2 in s1) {
-			if(s2.Contains("-")) {
-				string[] s3 = s2.Split('-');
-				for(int i = int.Parse(s3[0]);i <= int.Parse(s3[1]); i ++) {
+		string[] parts = str.Split(',');
+		foreach(string part in parts) {
+			if(part.Contains("-")) {
+				string[] range = part.Split('-');
+				for(int i = int.Parse(range[0]);i <= int.Parse(range[1]); i ++) {
 					ids.Add(i);
 				}
 			} else {
-				ids.Add(int.Parse(s2));
+				ids.Add(int.Parse(part));
 			}
 		}
 		return ids.ToArray();
@@ -625,8 +625,7 @@ public partial class GameFunction : MonoBehaviour
 		int tier = int.Parse(el.Attribute("tier").Value.Trim());
 		t.id = int.Parse(el.Attribute("id").Value.Trim());
 		t.pos = t.id - 1;
-		string k = string.Format("{0:000000}", t.pos);
-		t.key = k;
+		t.key = string.Format("{0:000000}", t.pos);
 		t.position = new Vector3 (col, tier * 0.5f, row);
 		string[] tys = el.Attribute("type").Value.Trim().Split(',');
 		string[] mks = el.Attribute("mark").Value.Trim().Split(',');
@@ -973,38 +972,37 @@ public partial class GameFunction : MonoBehaviour
 	/// </summary>
 	public bool IsEmpty(int pos)
 	{
-		string key = "tile" + StringFormat(pos);
-		bool result = GameSetting.attr.gameObjectDictionary.ContainsKey(key);
+		string tileKey = "tile" + StringFormat(pos);
+		bool result = GameSetting.attr.gameObjectDictionary.ContainsKey(tileKey);
 		if(result) {
-			result = GameSetting.attr.gameObjectDictionary[key].go.GetComponent<Renderer>().enabled;
+			result = GameSetting.attr.gameObjectDictionary[tileKey].go.GetComponent<Renderer>().enabled;
 		} else {
 			return false;
 		}
 
-		string key1 = "boom" + StringFormat(pos);
-		string key4 = "vortex" + StringFormat(pos);
-		string key5 = "redhome" + StringFormat(pos);
-		string key6 = "bluehome" + StringFormat(pos);
-		string key7 = "block" + StringFormat(pos);
-		string key8 = "prop" + StringFormat(pos);
-		string key9 = "tool" + StringFormat(pos);
-		string key10 = "flag" + StringFormat(pos);
-		string key11 = "bluecamp" + StringFormat(pos);
-		string key12 = "redcamp" + StringFormat(pos);
-		string key13 = "obstacle" + StringFormat(pos);
-		string key14 = "near" + StringFormat(pos);
+		string boomKey = "boom" + StringFormat(pos);
+		string vortexKey = "vortex" + StringFormat(pos);
+		string redHomeKey = "redhome" + StringFormat(pos);
+		string blueHomeKey = "bluehome" + StringFormat(pos);
+		string blockKey = "block" + StringFormat(pos);
+		string propKey = "prop" + StringFormat(pos);
+		string toolKey = "tool" + StringFormat(pos);
+		string flagKey = "flag" + StringFormat(pos);
+		string blueCampKey = "bluecamp" + StringFormat(pos);
+		string redCampKey = "redcamp" + StringFormat(pos);
+		string obstacleKey = "obstacle" + StringFormat(pos);
+		string nearKey = "near" + StringFormat(pos);
 		//防止暗雷没有清除
-		if(GameSetting.attr.gameObjectDictionary.ContainsKey(key1) && GameSetting.attr.gameObjectDictionary[key1].go == null) {
-			GameSetting.attr.gameObjectDictionary.Remove(key1);
+		if(GameSetting.attr.gameObjectDictionary.ContainsKey(boomKey) && GameSetting.attr.gameObjectDictionary[boomKey].go == null) {
+			GameSetting.attr.gameObjectDictionary.Remove(boomKey);
 		}
-		bool result1 = !GameSetting.attr.gameObjectDictionary.ContainsKey(key1) 
-			&& !GameSetting.attr.gameObjectDictionary.ContainsKey(key4) && !GameSetting.attr.gameObjectDictionary.ContainsKey(key5) 
-			&& !GameSetting.attr.gameObjectDictionary.ContainsKey(key6) && !GameSetting.attr.gameObjectDictionary.ContainsKey(key7)
-			&& !GameSetting.attr.gameObjectDictionary.ContainsKey(key8) && !GameSetting.attr.gameObjectDictionary.ContainsKey(key9) 
-			&& !GameSetting.attr.gameObjectDictionary.ContainsKey(key10) && !GameSetting.attr.gameObjectDictionary.ContainsKey(key11) 
-			&& !GameSetting.attr.gameObjectDictionary.ContainsKey(key12) && !GameSetting.attr.gameObjectDictionary.ContainsKey(key13)
-			&& !GameSetting.attr.gameObjectDictionary.ContainsKey(key14) && result;
-		return result1;
+		return !GameSetting.attr.gameObjectDictionary.ContainsKey(boomKey) 
+			&& !GameSetting.attr.gameObjectDictionary.ContainsKey(vortexKey) && !GameSetting.attr.gameObjectDictionary.ContainsKey(redHomeKey) 
+			&& !GameSetting.attr.gameObjectDictionary.ContainsKey(blueHomeKey) && !GameSetting.attr.gameObjectDictionary.ContainsKey(blockKey)
+			&& !GameSetting.attr.gameObjectDictionary.ContainsKey(propKey) && !GameSetting.attr.gameObjectDictionary.ContainsKey(toolKey) 
+			&& !GameSetting.attr.gameObjectDictionary.ContainsKey(flagKey) && !GameSetting.attr.gameObjectDictionary.ContainsKey(blueCampKey) 
+			&& !GameSetting.attr.gameObjectDictionary.ContainsKey(redCampKey) && !GameSetting.attr.gameObjectDictionary.ContainsKey(obstacleKey)
+			&& !GameSetting.attr.gameObjectDictionary.ContainsKey(nearKey) && result;
 	}
 
 	/// <summary>
@@ -1013,23 +1011,22 @@ public partial class GameFunction : MonoBehaviour
 	/// </summary>
 	public bool IsBlocked(int pos, int d)
 	{
-		string key = "tile" + StringFormat(pos);
-		bool result = GameSetting.attr.gameObjectDictionary.ContainsKey(key);
+		string tileKey = "tile" + StringFormat(pos);
+		bool result = GameSetting.attr.gameObjectDictionary.ContainsKey(tileKey);
 		if(result) {
-			result = GameSetting.attr.gameObjectDictionary[key].go.GetComponent<Renderer>().enabled;
+			result = GameSetting.attr.gameObjectDictionary[tileKey].go.GetComponent<Renderer>().enabled;
 		} else {
 			return true;
 		}
 
-		string key1 = "boom" + StringFormat(pos);
-		string key7 = "block" + StringFormat(pos);
-		string key13 = "obstacle" + StringFormat(pos);
-		bool result1 = (((d == 2) && (GameSetting.func.PosToVector3(pos).x == 0f)) 
+		string boomKey = "boom" + StringFormat(pos);
+		string blockKey = "block" + StringFormat(pos);
+		string obstacleKey = "obstacle" + StringFormat(pos);
+		return (((d == 2) && (GameSetting.func.PosToVector3(pos).x == 0f)) 
 			|| ((d == 1) && (GameSetting.func.PosToVector3(pos).x == GameSetting.attr.cols - 1))
-			|| GameSetting.attr.gameObjectDictionary.ContainsKey(key1) || GameSetting.attr.gameObjectDictionary.ContainsKey(key7) 
-			|| GameSetting.attr.gameObjectDictionary.ContainsKey(key13) || !GameSetting.attr.gameObjectDictionary.ContainsKey(key)
+			|| GameSetting.attr.gameObjectDictionary.ContainsKey(boomKey) || GameSetting.attr.gameObjectDictionary.ContainsKey(blockKey) 
+			|| GameSetting.attr.gameObjectDictionary.ContainsKey(obstacleKey) || !GameSetting.attr.gameObjectDictionary.ContainsKey(tileKey)
 			|| (!result));
-		return result1;
 	}
 
 	//api add tools
@@ -1828,21 +1825,21 @@ public partial class GameFunction : MonoBehaviour
 
 		if(msg.f1 != null) {
 			// Missing names show dashes.
-			bgScore.nameF1.text = (msg.f1.name == null ? "------" : msg.f1.name.ToString());;
+			bgScore.nameF1.text = (msg.f1.name == null ? "------" : msg.f1.name);;
 			bgScore.winF1.text = msg.f1.kill.ToString();
 			bgScore.lostF1.text = msg.f1.del.ToString();
 		} else {
 			bgScore.nameF1.text = "------";
 		}
 		if(msg.f2 != null) {
-			bgScore.nameF2.text = (msg.f2.name == null ? "------" : msg.f2.name.ToString());;
+			bgScore.nameF2.text = (msg.f2.name == null ? "------" : msg.f2.name);;
 			bgScore.winF2.text = msg.f2.kill.ToString();
 			bgScore.lostF2.text = msg.f2.del.ToString();
 		} else {
 			bgScore.nameF2.text = "------";
 		}
 		if(msg.f3 != null) {
-			bgScore.nameF3.text = (msg.f3.name == null ? "------" : msg.f3.name.ToString());;
+			bgScore.nameF3.text = (msg.f3.name == null ? "------" : msg.f3.name);;
 			bgScore.winF3.text = msg.f3.kill.ToString();
 			bgScore.lostF3.text = msg.f3.del.ToString();
 		} else {
@@ -1852,7 +1849,7 @@ public partial class GameFunction : MonoBehaviour
 		// then to dashes.
 		if(msg.my != null || GameSetting.attr.nick != null) {
 			string n = (GameSetting.attr.nick == null ? "------" : GameSetting.attr.nick);
-			bgScore.nameF4.text = (msg.my == null || msg.my.name == null ? n : msg.my.name.ToString());;
+			bgScore.nameF4.text = (msg.my == null || msg.my.name == null ? n : msg.my.name);;
 			if(msg.my != null) {
 				bgScore.winF4.text = msg.my.kill.ToString();
 				bgScore.lostF4.text = msg.my.del.ToString();

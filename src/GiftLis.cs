@@ -23,30 +23,30 @@ public class GiftLis : MonoBehaviour {
         {
             if(a.ID == id)
             {
-                AdventureMng.GiftData m_GiftData = new AdventureMng.GiftData();
-                m_GiftData.Coin = a.Num;
+                AdventureMng.GiftData coinGift = new AdventureMng.GiftData();
+                coinGift.Coin = a.Num;
 
 
                 m_AdventureMistGiftContainer = Global.AddChild<AdventureMistGiftContainer>(m_profabAdventureMistGift);
-                m_AdventureMistGiftContainer.Set(m_GiftData);
+                m_AdventureMistGiftContainer.Set(coinGift);
                 m_AdventureMistGiftContainer.Show();
                
                 break;
             }
         }
 
-        AdventureMng.GiftData m_GiftData1 = new AdventureMng.GiftData();
+        AdventureMng.GiftData objGift = new AdventureMng.GiftData();
         ObjData objData = ObjConf.Instant.Get(id);
         if (objData != null)
         {
-            m_GiftData1.ObjID = objData.ID;
-            m_GiftData1.ObjNum = 1;
+            objGift.ObjID = objData.ID;
+            objGift.ObjNum = 1;
             // Count plus unit: "周" when the item is timed, else "个", for example "1个".
-            m_GiftData1.ObjDesc = string.Empty + m_GiftData1.ObjNum + (objData.IsTime ? "周" : "个");
+            objGift.ObjDesc = string.Empty + objGift.ObjNum + (objData.IsTime ? "周" : "个");
 
 
             m_AdventureMistGiftContainer = Global.AddChild<AdventureMistGiftContainer>(m_profabAdventureMistGift);
-            m_AdventureMistGiftContainer.Set(m_GiftData1);
+            m_AdventureMistGiftContainer.Set(objGift);
             m_AdventureMistGiftContainer.Show();
         }
         
@@ -54,20 +54,20 @@ public class GiftLis : MonoBehaviour {
     }
     private void onCallBack_Main(MServerEventArgs args)
     {
-        byte errno = args.cmd;
+        byte cmd = args.cmd;
         System.Object obj = args.data;
-        string erro = args.msg;
+        string sMsg = args.msg;
 
-        print(erro);
+        print(sMsg);
 
-        switch (errno)
+        switch (cmd)
         {
             case MsgType.GETUSERLUCKYDRAW_PVP:
-                UserLuckDrawPVPResp req = obj as UserLuckDrawPVPResp;
+                UserLuckDrawPVPResp resp = obj as UserLuckDrawPVPResp;
                 // An iid of -1 means no prize and nothing is shown.
-                if (req.iid != -1)
+                if (resp.iid != -1)
                 {
-                    ShowGift(req.iid);
+                    ShowGift(resp.iid);
                 }
 
                 break;

@@ -250,12 +250,12 @@ public class Global
     {
         // For count 3 the label shows 3, 2 and 1 for one second each, then is cleared. A count of
         // 0 or less clears it at once.
-        int m_count = count;
-        while (m_count > 0)
+        int left = count;
+        while (left > 0)
         {
-            ul.text = m_count.ToString();
+            ul.text = left.ToString();
             yield return new WaitForSeconds(1.0f);
-            m_count--;
+            left--;
         }
         ul.text = string.Empty;
     }
@@ -360,8 +360,7 @@ public class Global
             t.localScale = Vector3.one;
             go.layer = parent.layer;
         }
-        T comp = go.GetComponent<T>();
-        return comp;
+        return go.GetComponent<T>();
     }
     //设置相机
     public static void SetCamera()
@@ -453,16 +452,14 @@ public class Global
     }
     public static System.DateTime GetNoralTime(string now)
     {
-        string sNow = now;
         // The epoch is shifted to local time first, so the result is local time, not UTC.
         System.DateTime time = System.TimeZone.CurrentTimeZone.ToLocalTime(new System.DateTime(1970, 1, 1));
         // Appending four zeros multiplies the millisecond string by 10000 to get 100 ns ticks,
         // e.g. "1500" becomes 15000000 ticks, which is 1.5 s. A non-numeric string makes
         // long.Parse throw.
-        long lTime = long.Parse(sNow + "0000");
+        long lTime = long.Parse(now + "0000");
         System.TimeSpan toNow = new System.TimeSpan(lTime);
-        System.DateTime time2 = time.Add(toNow);
-        return time2;
+        return time.Add(toNow);
     }
     /// <summary>
     /// 字符串颜色处理
@@ -546,8 +543,7 @@ public class Global
         ArmLockMoneyList.Clear();
         foreach (GameArm arm in baseinfo.armItem)
         { 
-            ArmLockMoney ArmLockMoneyData=new ArmLockMoney(arm.money,arm.id);
-            ArmLockMoneyList.Add(ArmLockMoneyData);
+            ArmLockMoneyList.Add(new ArmLockMoney(arm.money,arm.id));
         }
 
         // A teach value of 0 is raised to 1 before the cast, so the guide never starts at step 0.
@@ -669,45 +665,44 @@ public class Global
                     _Name = _pic + "元";
                 }
 
-                int _price = item.price;
-                getInstance().StoreExDataslist.Add(new StoreBuyExItemData(_pic, _price, _Name, item.desc));
+                getInstance().StoreExDataslist.Add(new StoreBuyExItemData(_pic, item.price, _Name, item.desc));
             }
             #endregion
             #region  获得购买金币的10钻的bobo币 由于iid一样，则去统一 类型不重要了
             else if (item.iid == 55)
             {
                 int _pic = int.Parse(item.pic);
-                ObjData ObjData1 = new ObjData();
-                ObjData1.Desc = item.desc;
-                ObjData1.ID = item.iid;
-                ObjData1.IsEquip = item.isequip == 1;
-                ObjData1.IsTime = item.istime == 1;
-                ObjData1.Name = item.name;
-                ObjData1.Pic = _pic;
-                ObjData1.Price = item.price;
-                ObjData1.IsShop = item.shop == 1;
-                ObjData1.CoinType = item.cointype;
-                ObjData1.IsFigth = item.fight == 1;
+                ObjData newData = new ObjData();
+                newData.Desc = item.desc;
+                newData.ID = item.iid;
+                newData.IsEquip = item.isequip == 1;
+                newData.IsTime = item.istime == 1;
+                newData.Name = item.name;
+                newData.Pic = _pic;
+                newData.Price = item.price;
+                newData.IsShop = item.shop == 1;
+                newData.CoinType = item.cointype;
+                newData.IsFigth = item.fight == 1;
 
                 // Id 55 is updated in place when it already exists, so references held elsewhere
                 // to that ObjData see the new values.
                 if (ObjConf.Instant.Get(55) == null)
                 {
-                    ObjConf.Instant.Add(ObjData1);
+                    ObjConf.Instant.Add(newData);
                 }
                 else
                 {
-                    ObjData _Data2 = ObjConf.Instant.Get(55);
-                    _Data2.Desc = ObjData1.Desc;
-                    _Data2.ID = ObjData1.ID;
-                    _Data2.IsEquip = ObjData1.IsEquip;
-                    _Data2.IsTime = ObjData1.IsTime;
-                    _Data2.Name = ObjData1.Name;
-                    _Data2.Pic = ObjData1.Pic;
-                    _Data2.Price = ObjData1.Price;
-                    _Data2.IsShop = ObjData1.IsShop;
-                    _Data2.CoinType = ObjData1.CoinType;
-                    _Data2.IsFigth = ObjData1.IsFigth;
+                    ObjData oldData = ObjConf.Instant.Get(55);
+                    oldData.Desc = newData.Desc;
+                    oldData.ID = newData.ID;
+                    oldData.IsEquip = newData.IsEquip;
+                    oldData.IsTime = newData.IsTime;
+                    oldData.Name = newData.Name;
+                    oldData.Pic = newData.Pic;
+                    oldData.Price = newData.Price;
+                    oldData.IsShop = newData.IsShop;
+                    oldData.CoinType = newData.CoinType;
+                    oldData.IsFigth = newData.IsFigth;
                 }
 
             }
@@ -857,7 +852,7 @@ public class Global
     /// 生成 uuid 。
     /// </summary>
     /// <returns></returns>
-    private static string Get_Uuid()
+    private static string CreateUuid()
     {
         string sUuid = string.Empty;
         sUuid = ConfAndroid.GetAndriodUuid();
@@ -915,7 +910,7 @@ public class Global
             {
                 File.Delete(sFileName);
             }
-            m_sUuid = Get_Uuid();
+            m_sUuid = CreateUuid();
 
             // Write failures are swallowed. The id is still returned, but it will be regenerated
             // on the next run.
@@ -980,8 +975,7 @@ public class Global
         // Page count rounds up, e.g. 25 items at 10 per page gives 3. A totalNum of 0 gives
         // "curPage/0".
         int pageCount = Mathf.CeilToInt((float)totalNum / (float)pageLen);
-        string pageInfo = curPage + "/" + pageCount;
-        return pageInfo;
+        return curPage + "/" + pageCount;
     }
     #endregion
 

@@ -10,9 +10,9 @@ public class GuideChooseLevel : GuideContent
 	public override void OnAwake()
 	{
 		Debug.LogWarning("GuideChooseLevel OnAwake");
-		UIButton goStore = m_goChooseLevelContainer.GetComponent<UIButton>();
+		UIButton ubLevel = m_goChooseLevelContainer.GetComponent<UIButton>();
 		// Set replaces any click handlers already on the button.
-		EventDelegate.Set(goStore.onClick, OnChooseLevel);
+		EventDelegate.Set(ubLevel.onClick, OnChooseLevel);
 		// With a positive delay, the dialog is hidden and reappears after m_iWaitForShowDlg
 		// seconds.
 		if(m_iWaitForShowDlg>0)

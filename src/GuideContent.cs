@@ -21,7 +21,7 @@ public class GuideContent : MonoBehaviour {
 		{
 			return;
 		}
-		m_guideManager = (GuideManager)NGUITools.FindInParents<GuideManager>(transform);
+		m_guideManager = NGUITools.FindInParents<GuideManager>(transform);
 		UITweener[] aTw = GetComponentsInChildren<UITweener>(true);
 		foreach(UITweener uiTw in aTw)
 		{

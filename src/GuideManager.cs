@@ -102,8 +102,8 @@ public class GuideManager : MonoBehaviour
         if ( CurStep != Step.None &&
              CurStep != Step.End)
         {
-            GuideContent go = GetContent( CurStep );
-            if( go != null )
+            GuideContent content = GetContent( CurStep );
+            if( content != null )
             {
                 m_goBg.SetActive( true );
                 Init( );
@@ -157,12 +157,12 @@ public class GuideManager : MonoBehaviour
 
     public  void Init()
     {
-        GuideContent go = GetContent( CurStep );
+        GuideContent content = GetContent( CurStep );
 
 
-        if ( go != null)
+        if ( content != null)
         {
-            go.Init( );
+            content.Init( );
         }
         // Progress is saved even when no content exists for the step.
         ServerMng.Send.SaveTeach ( (int)GetSaveStep( CurStep) );

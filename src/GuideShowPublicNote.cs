@@ -23,20 +23,20 @@ public class GuideShowPublicNote : GuideContent {
 	    yield return new WaitForSeconds(0.5f);
 	    GameObject go = Instantiate( m_goPublicNoteDlg ) as GameObject;
 	    Global.ChangeDepth( go, 50 );
-		PublicNoteDlg m_publicNoteDlg = go.GetComponent<PublicNoteDlg>( );
+		PublicNoteDlg publicNoteDlg = go.GetComponent<PublicNoteDlg>( );
 	    // Note 5 from GuideConf replaces the built-in text when it exists.
 	    GuideNoteData data =  GuideConf.Instant.Get(    5 );
 	    if( data != null )
 	    {
 	        m_sNote = data.Note;
 	    }
-		m_publicNoteDlg.Show( "活动信息!",m_sNote, 40 );
-		StartCoroutine(CheckScrollBar(m_publicNoteDlg));
-		EventDelegate.Add( m_publicNoteDlg.m_OKBtn.onClick, OnClick );
+		publicNoteDlg.Show( "活动信息!",m_sNote, 40 );
+		StartCoroutine(CheckScrollBar(publicNoteDlg));
+		EventDelegate.Add( publicNoteDlg.m_OKBtn.onClick, OnClick );
         // The OK button and the hint stay hidden until ShowComformBtn turns them back on.
-        m_publicNoteDlg.m_OKBtn.gameObject.SetActive( false );
+        publicNoteDlg.m_OKBtn.gameObject.SetActive( false );
         m_goShow.SetActive( false );
-        StartCoroutine( ShowComformBtn( m_publicNoteDlg ) );
+        StartCoroutine( ShowComformBtn( publicNoteDlg ) );
 	}
 
 	IEnumerator CheckScrollBar(PublicNoteDlg dlg)

@@ -63,11 +63,11 @@ public class JoyButton : MonoBehaviour {
 	/// Joystick buttons ignore Down. Point-mode buttons store the touch origin, and plain buttons
 	/// queue a click event at once.
 	/// </summary>
-	public void Down(Vector3 dir) {
+	public void Down(Vector3 touchPos) {
 
 		if(isJoy) {
 		}else if(isPointMode) {
-			DownVect = dir;
+			DownVect = touchPos;
 		}else {
 			GameSetting.attr.buttonQueues.Enqueue(clickName+"_click");
 		}
@@ -85,7 +85,7 @@ public class JoyButton : MonoBehaviour {
 	/// In point mode, if nothing fired during the press, the swipe from Down to Up picks the
 	/// action. For example, a down at (0,0) and up at (2,-3) gives a right-down diagonal.
 	/// </summary>
-	public void Up(Vector3 dir) {
+	public void Up(Vector3 touchPos) {
 
 		if(isJoy) {
 		}else if(isPointMode) {
@@ -94,7 +94,7 @@ public class JoyButton : MonoBehaviour {
 				takeEffect = false;
 			}else {
 			
-				UpVect = dir;
+				UpVect = touchPos;
 
 				Vector3 pressVect = UpVect - DownVect;
 				PressTakeEffect(pressVect); 

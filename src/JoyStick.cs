@@ -331,8 +331,7 @@ public class JoyStick : MonoBehaviour
 	//处理触屏
 	private void CheckTouch()
 	{
-		int touchCount = Input.touchCount;
-		if (touchCount == 0)
+		if (Input.touchCount == 0)
 			return;
 
 		foreach (Touch touch in Input.touches) {

@@ -430,8 +430,7 @@ public class Login : MonoBehaviour
     void onCallBack_Main(MServerEventArgs args)
     {
         byte cmd = args.cmd;
-        object msg = args.data;
-        string code = args.msg;
+        object data = args.data;
 
         CancelInvoke("ShowNetErrDlg");
 
@@ -514,30 +513,28 @@ public class Login : MonoBehaviour
 
                 break;
             case (byte)ServerSend.MultResp.BaseInfoResp:
-                BaseInfoResp baseinforesp = msg as BaseInfoResp;
+                BaseInfoResp baseinforesp = data as BaseInfoResp;
                 print("ErrNO=" + baseinforesp.ErrNO);
                 // A non-zero ErrNO stops the flow here with no message to the player.
                 if (baseinforesp.ErrNO == 0)
                 {
                     Global.getInstance().InitRoleBaseInfo(baseinforesp);
 
-					bool check = UpdateNewVer();
-					
-					if(!check)
+					if(!UpdateNewVer())
 					{
 						ServerMng.Send.getEquip();
 					}
                 }
                 break;
             case (byte)ServerSend.MultResp.GetEquipResp:
-                GetEquipResp getequip = msg as GetEquipResp;
+                GetEquipResp getequip = data as GetEquipResp;
                 Global.getInstance().GetEquip(getequip);
 
                 Debug.LogWarning("getShopItemList");
                 Loading.LoadScence(Loading.Scences.MainMenu, true);
                 break;
             case (byte)ServerSend.MultResp.GetShopItemListResp:
-                GetShopItemListResp items = msg as GetShopItemListResp;
+                GetShopItemListResp items = data as GetShopItemListResp;
 
                 foreach (var item in items.items)
                 {
@@ -575,13 +572,11 @@ public class Login : MonoBehaviour
                     else
                     {
                         var picID = int.Parse(item.pic);
-                        var price = item.price;
-                        var desc = item.desc;
 
                         Global.getInstance().StoreExDataslist.Add(new StoreBuyExItemData(
                             picID,
-                            price,
-                            desc, 
+                            item.price,
+                            item.desc, 
                             string.Empty));
                     }
 

@@ -10,8 +10,7 @@ public class LoginSeverCOM : MonoBehaviour, com.nz.ISingleton
 
 	public static LoginSeverCOM getInstance()
 	{
-		com.nz.ISingleton si = com.nz.Singleton.getInstance("LoginSeverCOM");
-		return si as LoginSeverCOM;
+		return com.nz.Singleton.getInstance("LoginSeverCOM") as LoginSeverCOM;
 	}
 
 	public void DisConnect()
@@ -21,7 +20,7 @@ public class LoginSeverCOM : MonoBehaviour, com.nz.ISingleton
     }
     public void InitServer()
     {
-        com.nz.ISingleton si = com.nz.Singleton.getInstance("LoginSeverCOM");
+        com.nz.Singleton.getInstance("LoginSeverCOM");
 
     }
     public void login(string name, string pwd, string _ip, int _port)

@@ -87,8 +87,7 @@ public class MainSeverCOM : MonoBehaviour, com.nz.ISingleton
 
 	public static MainSeverCOM getInstance()
 	{
-		com.nz.ISingleton si = com.nz.Singleton.getInstance("MainSeverCOM");
-		return si as MainSeverCOM;
+		return com.nz.Singleton.getInstance("MainSeverCOM") as MainSeverCOM;
 	}
 	
 	public void AddEventListen<T>(com.nz.EventManager.EventDelegate<T> listener) where T : com.nz.EventArgs

@@ -48,9 +48,9 @@ public class ObjItem : MonoBehaviour {
                 // "1天1小时0分" in full.
                 if (objData.ETime > 0)
                 {
-                    // The cast to long stops the multiplication from overflowing int for long
+                    // Both operands are long, so the multiplication does not overflow int for long
                     // durations.
-                    TimeSpan ts = new TimeSpan( objData.ETime * (long)TimeSpan.TicksPerMillisecond);
+                    TimeSpan ts = new TimeSpan( objData.ETime * TimeSpan.TicksPerMillisecond);
                     if ((int)ts.TotalDays > 0)
                     {
                         if (isFullInfo)//任务 道具袋： 显示详细的天时间

@@ -54,7 +54,7 @@ public class QuickLoginDlg : DlgBase
         CancelInvoke("QuickLoginCount");
         m_ulCountDown.text = string.Empty;
         //快速登陆
-        string str = Global.GetUuid();
+        Global.GetUuid();
         // Sends the global name and token; the uuid fetched above is not used.
         ServerMng.Send.login(Global.Name,ServerGlobal.token);
     }

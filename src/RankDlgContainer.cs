@@ -35,13 +35,13 @@ public class RankDlgContainer : MonoBehaviour
         Clear();
         foreach (RankDlgItemData rankDlgItemData in datas)
         {
-            GameObject objTeamItem = NGUITools.AddChild(m_ugParent.gameObject, m_prefabObjItem);
+            GameObject objRankItem = NGUITools.AddChild(m_ugParent.gameObject, m_prefabObjItem);
             // Two-digit names keep rows in rank order when the grid sorts by name, e.g. Team_Pos02
             // before Team_Pos10.
-            objTeamItem.name = "Team_Pos" + rankDlgItemData.RankPos.ToString("D2");
-            objTeamItem.SetActive(true);
+            objRankItem.name = "Team_Pos" + rankDlgItemData.RankPos.ToString("D2");
+            objRankItem.SetActive(true);
 
-            RankDlgItem rankDlgItem = objTeamItem.GetComponent<RankDlgItem>();
+            RankDlgItem rankDlgItem = objRankItem.GetComponent<RankDlgItem>();
             rankDlgItem.Refresh(rankDlgItemData);
             bNoRank = false;
         }

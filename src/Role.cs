@@ -456,7 +456,7 @@ public class Role : MonoBehaviour
 		bool doY = Mathf.Abs (dirVect.x) < Mathf.Abs (dirVect.y);
 		// Near a pure axis (one component under 0.5) the input counts as a single direction, and
 		// diagonal handling is skipped.
-		bool doA = Mathf.Abs (dirVect.x) < 0.5f || Mathf.Abs (dirVect.y) < 0.5f;
+		bool isStraight = Mathf.Abs (dirVect.x) < 0.5f || Mathf.Abs (dirVect.y) < 0.5f;
 		int priorityInt = -1;
 		if (doX) {
 			priorityInt = 0;
@@ -467,14 +467,11 @@ public class Role : MonoBehaviour
 		bool doL = dirVect.x < 0;
 		bool doR = dirVect.x > 0;
 		bool doU = dirVect.y > 0;
-		// These names are not screen-relative: the code treats positive y as slot 3 (+cols) and
-		// negative y as slot 0 (-cols). The four pairs line up with those slots, not with the
-		// words in the names.
-		bool isDL = doL && doU;
-		bool isDR = doR && doU;
-		bool isUR = doR && doD;
-		bool isUL = doL && doD;
-		if (doA) {
+		bool isLeftUp = doL && doU;
+		bool isRightUp = doR && doU;
+		bool isRightDown = doR && doD;
+		bool isLeftDown = doL && doD;
+		if (isStraight) {
 			//当只有一个方向传入时
 			if (doX) {
 				//X是箭头左
@@ -490,22 +487,22 @@ public class Role : MonoBehaviour
 					PriorityMove (nearPosList [0], nearPosList [0], nearPosList [4], nearPosList [4], 0, 0);
 				}					
 			}
-		} else if (isDL) {
+		} else if (isLeftUp) {
 			//1 3 5 7
 			int[] posArray = new int[]{nearPosList [1], nearPosList [3], nearPosList [5], nearPosList [7]};
 			int[] dirArray = new int[]{1, 3};
 			PriorityJudgement (posArray, dirArray, priorityInt);
-		} else if (isDR) {
+		} else if (isRightUp) {
 			//2 3 6 7
 			int[] posArray = new int[]{nearPosList [2], nearPosList [3], nearPosList [6], nearPosList [7]};
 			int[] dirArray = new int[]{2, 3};
 			PriorityJudgement (posArray, dirArray, priorityInt);
-		} else if (isUR) {
+		} else if (isRightDown) {
 			//2 0 6 4
 			int[] posArray = new int[]{nearPosList [2], nearPosList [0], nearPosList [6], nearPosList [4]};
 			int[] dirArray = new int[]{2, 0};
 			PriorityJudgement (posArray, dirArray, priorityInt);
-		} else if (isUL) {
+		} else if (isLeftDown) {
 			//1 0 5 4
 			int[] posArray = new int[]{nearPosList [1], nearPosList [0], nearPosList [5], nearPosList [4]};
 			int[] dirArray = new int[]{1, 0};
@@ -804,13 +801,13 @@ public class Role : MonoBehaviour
 		bool hub = GameSetting.attr.gameObjectDictionary.ContainsKey (hubKey);	
 		//距离是否超过3
 		bool cantJump = Vector3.Distance (GameSetting.func.PosToVector3 (posCenter), GameSetting.func.PosToVector3 (wantPos)) > 3;
-		bool twentyFive = GameSetting.attr.gameObjectDictionary.ContainsKey (tileKey);
-		if (twentyFive) {
+		bool isVisibleTile = GameSetting.attr.gameObjectDictionary.ContainsKey (tileKey);
+		if (isVisibleTile) {
 			//假如前进的地方没有渲染器的话，
 			if (null == GameSetting.attr.gameObjectDictionary [tileKey].go.renderer) {
-				twentyFive = false;
+				isVisibleTile = false;
 			} else {
-				twentyFive = GameSetting.attr.gameObjectDictionary [tileKey].go.renderer.enabled;
+				isVisibleTile = GameSetting.attr.gameObjectDictionary [tileKey].go.renderer.enabled;
 			}
 		}
 		//判断障碍物是否在身处在场景中的坐标系的字典中
@@ -819,8 +816,7 @@ public class Role : MonoBehaviour
 		//判断当前位置是否为空，如果为空返回Flase
 		bool isEmpty = GameSetting.attr.gameObjectDictionary.ContainsKey (emptyKey);
 		//不是屏障，距离不超过，是可见的地块，不是障碍物，不是水，不是炸弹，不是基地，不是空地
-		bool block1 = block == false && cantJump == false && twentyFive == true && obstacle == false && water == false && boom == false && hub == false && isEmpty == false;
-		return block1;
+		return block == false && cantJump == false && isVisibleTile == true && obstacle == false && water == false && boom == false && hub == false && isEmpty == false;
 	}
 	
 	/// <summary>
@@ -831,12 +827,11 @@ public class Role : MonoBehaviour
 	private bool CanMove (int wantPos)
 	{
 		//绝对高度
-		bool double1 = Mathf.Abs (GameSetting.func.PosToVector3 (posCenter).y - GameSetting.func.PosToVector3 (wantPos).y) > 0.55f;
+		bool isHeightStep = Mathf.Abs (GameSetting.func.PosToVector3 (posCenter).y - GameSetting.func.PosToVector3 (wantPos).y) > 0.55f;
 		//能跳
 		bool canJump = CanJump (wantPos);
 		//同个地面上的前后一格的障碍物都能跳
-		bool canMove = double1 == false && canJump;
-		return canMove;
+		return isHeightStep == false && canJump;
 	}
 	/// <summary>
 	/// 跳跃判断
@@ -856,8 +851,7 @@ public class Role : MonoBehaviour
 		bool reachHeight = Mathf.Abs (GameSetting.func.PosToVector3 (posCenter).y - GameSetting.func.PosToVector3 (wantPos).y) > 0.1f;
 		bool reachDistance = Vector3.Distance (GameSetting.func.PosToVector3 (posCenter), GameSetting.func.PosToVector3 (wantPos)) > 3;
 		bool canMove = CanMove (wantPos);
-		bool canVault = canMove == true && obstacle == true && canVaultHeight == false && reachHeight == false && reachDistance == false;
-		return canVault;
+		return canMove == true && obstacle == true && canVaultHeight == false && reachHeight == false && reachDistance == false;
 	}
 	/// <summary>
 	/// 播放音效
@@ -983,7 +977,7 @@ public class Role : MonoBehaviour
 			isUse = false;
 			break;
 		case 21://冰冻
-			int insectPos = toPos;
+			int startPos = toPos;
 			int coastPos = toPos;
 			int prePos = toPos;
 			int signOfAdd = 0;
@@ -1005,7 +999,7 @@ public class Role : MonoBehaviour
 			// A slide covers at most 5 cells and stops before the first blocked cell. It also
 			// stops on the first cell that holds a prop, which becomes the landing cell.
 			for (int i = 1; i < 6; i++) {//最多推动5格
-				prePos = insectPos + i * signOfAdd;
+				prePos = startPos + i * signOfAdd;
 				bool _isBlocked = GameSetting.func.IsBlocked (prePos, coastDir);
 				string _propkey = "prop" + GameSetting.func.StringFormat (prePos);
 				bool _isProp = GameSetting.attr.gameObjectDictionary.ContainsKey (_propkey);
@@ -1080,12 +1074,12 @@ public class Role : MonoBehaviour
 				} else if (hasFlag) {//抢旗帜
 					GameObjectAttribute flagAttribute = GameSetting.attr.gameObjectDictionary [flagKey];
 					flag = flagAttribute.go.GetComponent<Flag> ();
-					bool isBlue = flag.type == userInfo.team;
-					bool isMe = flag.name == flagKey;
+					bool isOwnFlag = flag.type == userInfo.team;
+					bool isAtHome = flag.name == flagKey;
 					if (!isFlag) {
 						// The flag is picked up if it belongs to the other team or is not at its
 						// own home key. The player's own flag sitting at home is left where it is.
-						if (!isBlue || !isMe) {//如果不是我方的标志或者有人已经抢了我方的标志旗帜，切换到旗帜的状态
+						if (!isOwnFlag || !isAtHome) {//如果不是我方的标志或者有人已经抢了我方的标志旗帜，切换到旗帜的状态
 							isFlag = true;
 							//在属性字典中旗帜的属性改变，从字典中删除
 							GameSetting.attr.gameObjectDictionary.Remove (flagKey);

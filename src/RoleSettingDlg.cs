@@ -263,17 +263,17 @@ public class RoleSettingDlg : DlgBase
 	/// </summary>
 	public void EqmSet(GameObject goDragEqmItem, GameObject goRecvEqmItem)
 	{
-		EqmItem component = goDragEqmItem.GetComponent<EqmItem>();
-		EqmItem component2 = goRecvEqmItem.GetComponent<EqmItem>();
-		component2.Refresh(component.objData, false);
+		EqmItem dragItem = goDragEqmItem.GetComponent<EqmItem>();
+		EqmItem recvItem = goRecvEqmItem.GetComponent<EqmItem>();
+		recvItem.Refresh(dragItem.objData, false);
 		print(string.Concat(new object[]
 		{
 			"setEquip= recv--",
-			component2.ItemId,
+			recvItem.ItemId,
 			" drag--",
-			component.objData.ID
+			dragItem.objData.ID
 		}));
-		ServerMng.Send.setEquip(component2.ItemId, component.objData.ID);
+		ServerMng.Send.setEquip(recvItem.ItemId, dragItem.objData.ID);
 		ServerMng.Send.getEquip();
 	}
 
@@ -327,21 +327,21 @@ public class RoleSettingDlg : DlgBase
 	public void OnChooseEqmClick(GameObject go)
 	{
 		EqmItem component = go.GetComponent<EqmItem>();
-		bool flag = false;
+		bool isAlreadyChosen = false;
 		for (int i = 0; i < this.m_EqmBeChoseContainer.m_EqmItem.Length; i++)
 		{
 			if (this.m_EqmBeChoseContainer.m_EqmItem[i].objData != null)
 			{
 				if (this.m_EqmBeChoseContainer.m_EqmItem[i].objData.ID == component.objData.ID)
 				{
-					flag = true;
+					isAlreadyChosen = true;
 					this.m_EqmID[i] = component.objData.ID;
 					this.m_EqmBeChoseContainer.m_EqmItem[i].Refresh(component.objData, false);
 					break;
 				}
 			}
 		}
-		if (!flag)
+		if (!isAlreadyChosen)
 		{
 			for (int j = 0; j < this.m_EqmBeChoseContainer.m_EqmItem.Length; j++)
 			{
@@ -454,9 +454,7 @@ public class RoleSettingDlg : DlgBase
 				Global.getInstance().SetEquip(setEquipResp);
 				// Because the counter drops on every successful reply, the refresh and success
 				// note happen once, after the last of the three.
-				int i = this.iSetEquitCount - 1;
-				this.iSetEquitCount = i;
-				if (i <= 0)
+				if (--this.iSetEquitCount <= 0)
 				{
 					this.m_EqmBeChoseContainer.Refresh(this.m_RoleData.EqmData.Eqm1, this.m_RoleData.EqmData.Eqm2, this.m_RoleData.EqmData.Eqm3);
 					this.RefreshItemBtnsEffect();
@@ -540,9 +538,9 @@ public class RoleSettingDlg : DlgBase
 		}
 		case MsgType.JIESHUOARM:
 		{
-			BuyArmResp s_PInfoResp = data as BuyArmResp;
-			print("JIESHUOARM=" + s_PInfoResp.errno);
-			if (s_PInfoResp.errno == 0)
+			BuyArmResp buyArmResp = data as BuyArmResp;
+			print("JIESHUOARM=" + buyArmResp.errno);
+			if (buyArmResp.errno == 0)
 			{
 				// After an unlock, the base info is fetched again; its reply (32) re-inits the
 				// screen with the new unlock state.
@@ -556,7 +554,7 @@ public class RoleSettingDlg : DlgBase
 			}
 			else
 			{
-				this.m_ComNote.ShowNote("解锁失败!  Err:" + s_PInfoResp.errno, Global.UlColor.Red, 2f);
+				this.m_ComNote.ShowNote("解锁失败!  Err:" + buyArmResp.errno, Global.UlColor.Red, 2f);
 			}
 			break;
 		}

@@ -14,14 +14,14 @@ public class ServerInfoContainer : MonoBehaviour {
 	}
     public void Clear()
     {
-        ServerInfoItem[] atem = gameObject.GetComponentsInChildren<ServerInfoItem>(false);
+        ServerInfoItem[] items = gameObject.GetComponentsInChildren<ServerInfoItem>(false);
 
-        foreach (ServerInfoItem b in atem)
+        foreach (ServerInfoItem item in items)
         {
-            if (b.gameObject != m_prefabObjItem)
+            if (item.gameObject != m_prefabObjItem)
             {
                 
-                Destroy(b.gameObject);
+                Destroy(item.gameObject);
             }
         }
     }
@@ -29,14 +29,14 @@ public class ServerInfoContainer : MonoBehaviour {
     public void Init(List<ServerInfoData> datas)
     {
         Clear();
-        foreach(ServerInfoData a in datas)
+        foreach(ServerInfoData data in datas)
         {
             GameObject go = NGUITools.AddChild(m_ugParent.gameObject, m_prefabObjItem);
-            go.name = "Server_" + a.ID;
+            go.name = "Server_" + data.ID;
             go.SetActive(true);
             ServerInfoItem item = go.GetComponent<ServerInfoItem>();
 
-            item.Refresh(a);
+            item.Refresh(data);
 
 
         }
@@ -51,13 +51,13 @@ public class ServerInfoContainer : MonoBehaviour {
     {
         ServerInfoItem[] aServerInfoItem = gameObject.GetComponentsInChildren<ServerInfoItem>(false);
 
-        foreach (ServerInfoItem b in aServerInfoItem)
+        foreach (ServerInfoItem item in aServerInfoItem)
         {
-            foreach (ServerInfoData a in datas)
+            foreach (ServerInfoData data in datas)
             {
-                if (a.Name == b.m_ServerInfoData.Name)
+                if (data.Name == item.m_ServerInfoData.Name)
                 {
-                    b.Refresh(a);
+                    item.Refresh(data);
                 }
             }
         }

@@ -40,10 +40,10 @@ public class SettingConf
     {
         if (!string.IsNullOrEmpty(PVPTestList))
         {
-            string[] tt = PVPTestList.Split(',');
-            for (int i = 0; i < tt.Length; i++)
+            string[] testNames = PVPTestList.Split(',');
+            for (int i = 0; i < testNames.Length; i++)
             {
-                if (tt[i] == s)
+                if (testNames[i] == s)
                     return true;
             }
         }

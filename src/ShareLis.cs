@@ -90,7 +90,7 @@ public class ShareLis : MonoBehaviour
     void onCallBack_Main(MServerEventArgs args)
     {
         byte cmd = args.cmd;
-        object aa = args.data;
+        object data = args.data;
         string msg = args.msg;
 
         Debug.Log(cmd);
@@ -98,11 +98,11 @@ public class ShareLis : MonoBehaviour
         {
             // A coin note and a money refresh appear only when the award is positive.
             case MsgType.USERSHAREAWARD:
-                UserShareAwardResp InfoResp = aa as UserShareAwardResp;
-                print(InfoResp.money);
-                if (InfoResp.money > 0)
+                UserShareAwardResp awardResp = data as UserShareAwardResp;
+                print(awardResp.money);
+                if (awardResp.money > 0)
                 {
-                    m_ComNote.ShowNote("分享成功! 你获得" + Global.SetStrColor(Global.UlColor.Yellow, InfoResp.money + string.Empty) + "金币", Global.UlColor.Default, 2);
+                    m_ComNote.ShowNote("分享成功! 你获得" + Global.SetStrColor(Global.UlColor.Yellow, awardResp.money + string.Empty) + "金币", Global.UlColor.Default, 2);
                     ServerMng.Send.getUserMoney();
                 }
 

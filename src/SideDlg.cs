@@ -195,9 +195,9 @@ public class SideDlg : MonoBehaviour
 		ServerMng.Send.removeFriend(sideTeamMemberItem.TeamMemberData.ID);
 	}
 
-	private void getFriends(int SetStartPosMsg, int StopPos)
+	private void getFriends(int startPos, int stopPos)
 	{
-		ServerMng.Send.getFriends(Global.getInstance().RoleData.ID, SetStartPosMsg, StopPos);
+		ServerMng.Send.getFriends(Global.getInstance().RoleData.ID, startPos, stopPos);
 	}
 
 	public void NextPage()

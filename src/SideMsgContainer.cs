@@ -26,8 +26,7 @@ public class SideMsgContainer : MonoBehaviour
 	public void Clear()
 	{
 		// Only active items are collected, so the hidden template is not included.
-		SideMsgItem[] componentsInChildren = base.gameObject.GetComponentsInChildren<SideMsgItem>(false);
-		SideMsgItem[] array = componentsInChildren;
+		SideMsgItem[] array = base.gameObject.GetComponentsInChildren<SideMsgItem>(false);
 		for (int i = 0; i < array.Length; i++)
 		{
 			SideMsgItem sideMsgItem = array[i];
@@ -40,18 +39,18 @@ public class SideMsgContainer : MonoBehaviour
 
 	public void Init(List<SideMsgData> datas)
 	{
-		bool enabled = true;
+		bool isEmpty = true;
 		this.Clear();
 		foreach (SideMsgData current in datas)
 		{
-			GameObject gameObject = NGUITools.AddChild(this.m_ugParent.gameObject, this.m_prefabObjItem);
-			gameObject.name = "Msg_" + current.ID;
-			gameObject.SetActive(true);
-			SideMsgItem component = gameObject.GetComponent<SideMsgItem>();
+			GameObject go = NGUITools.AddChild(this.m_ugParent.gameObject, this.m_prefabObjItem);
+			go.name = "Msg_" + current.ID;
+			go.SetActive(true);
+			SideMsgItem component = go.GetComponent<SideMsgItem>();
 			component.Refresh(current);
-			enabled = false;
+			isEmpty = false;
 		}
-		this.m_ulNoMsg.enabled = enabled;
+		this.m_ulNoMsg.enabled = isEmpty;
 		this.m_ugParent.repositionNow = true;
 	}
 

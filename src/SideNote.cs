@@ -51,11 +51,11 @@ public class SideNote : MonoBehaviour {
     private void ShowLabel(UILabel ul)
     {
         ul.enabled = true;
-        UITweener[] atu = ul.GetComponents<UITweener>();
-        foreach (UITweener tu in atu)
+        UITweener[] tweeners = ul.GetComponents<UITweener>();
+        foreach (UITweener tweener in tweeners)
         {
-            tu.Reset();
-            tu.PlayForward();
+            tweener.Reset();
+            tweener.PlayForward();
         }
     }
     public void ClearWaring()

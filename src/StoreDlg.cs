@@ -367,13 +367,13 @@ public class StoreDlg : DlgBase
         switch (cmd)
         {
             case MsgType.BUY_DAOJU:
-                com.obsarix.proto.BuyDaojuResp ob0x0E_buydaoju = data as com.obsarix.proto.BuyDaojuResp;
-                print(ob0x0E_buydaoju.ErrNO);
-                if (ob0x0E_buydaoju.ErrNO == 0)
+                com.obsarix.proto.BuyDaojuResp buyDaojuResp = data as com.obsarix.proto.BuyDaojuResp;
+                print(buyDaojuResp.ErrNO);
+                if (buyDaojuResp.ErrNO == 0)
                 {
                     // Counts are zeroed at once, but the slots are only cleared one second later
                     // by ResetAllBuyItems.
-                    if (ob0x0E_buydaoju.num > 0)
+                    if (buyDaojuResp.num > 0)
                     {
                         m_ComNote.ShowNote("购买成功！", Global.UlColor.Green, 2f);
                         m_ubBuyConfirm.enabled = true;
@@ -390,7 +390,7 @@ public class StoreDlg : DlgBase
                         m_ulMoneyNum.text = "0";
                         // The coins in the reply are shown straight away; getUserMoney then
                         // refreshes them from the server.
-                        m_RoleData.Money = ob0x0E_buydaoju.coin;
+                        m_RoleData.Money = buyDaojuResp.coin;
                         m_ulOwnMoneyNum.text = m_RoleData.Money.ToString();
                         ServerMng.Send.getDaoju();
                         ServerMng.Send.getEquip();
@@ -410,24 +410,24 @@ public class StoreDlg : DlgBase
                 }
                 break;
             case MsgType.GET_DAOJU:
-                com.obsarix.proto.GetDaojuResp ob0x0F_daoju = data as com.obsarix.proto.GetDaojuResp;
-                print(ob0x0F_daoju.num);
-                Global.getInstance().GetRoleProp(ob0x0F_daoju);
+                com.obsarix.proto.GetDaojuResp getDaojuResp = data as com.obsarix.proto.GetDaojuResp;
+                print(getDaojuResp.num);
+                Global.getInstance().GetRoleProp(getDaojuResp);
                 RefreshStoreList();
                 // The long-press handler is hooked up after the list is rebuilt; items built by an
                 // earlier rebuild kept the old handler.
                 m_StoreObjContainer.OnPress = new UIEventListener.BoolDelegate(OnPress);
                 break;
             case MsgType.GET_EQUIP:
-                com.obsarix.proto.GetEquipResp ob0x12_GetEquipResp = data as com.obsarix.proto.GetEquipResp;
-                Global.getInstance().GetEquip(ob0x12_GetEquipResp);
+                com.obsarix.proto.GetEquipResp getEquipResp = data as com.obsarix.proto.GetEquipResp;
+                Global.getInstance().GetEquip(getEquipResp);
                 RefreshStoreList();
                 break;
             case MsgType.GETUSERMONEY:
-                com.obsarix.proto.GetUserMoneyResp ob0x24_getusermoney = data as com.obsarix.proto.GetUserMoneyResp;
+                com.obsarix.proto.GetUserMoneyResp moneyResp = data as com.obsarix.proto.GetUserMoneyResp;
 
-                Global.getInstance().RoleData.Money = ob0x24_getusermoney.money;
-                Global.getInstance().RoleData.MacthTicketNum = ob0x24_getusermoney.piao;
+                Global.getInstance().RoleData.Money = moneyResp.money;
+                Global.getInstance().RoleData.MacthTicketNum = moneyResp.piao;
                 m_ulOwnMoneyNum.text = Global.getInstance().RoleData.Money.ToString();
                 // A money rise after BuyWaitUpdate is shown as a successful top-up.
                 if (m_MoneyBuyProc.UpdateMoney())
@@ -439,14 +439,14 @@ public class StoreDlg : DlgBase
                 if (Global.IsShowShare)
                 {
                     Global.IsShowShare = false;
-                    Global.ShowShareMoney = ob0x24_getusermoney.money - Global.getInstance().RoleData.Money;
+                    Global.ShowShareMoney = moneyResp.money - Global.getInstance().RoleData.Money;
                     if (Global.ShowShareMoney > 0)
                     {
                         m_ComNote.ShowNote("你分享获得" + Global.SetStrColor(Global.UlColor.Yellow, Global.ShowShareMoney + string.Empty) + "金币", Global.UlColor.Default, 2f);
                     }
-                    Global.getInstance().RoleData.Money = ob0x24_getusermoney.money;
+                    Global.getInstance().RoleData.Money = moneyResp.money;
                 }
-                Global.getInstance().RoleData.MacthTicketNum = ob0x24_getusermoney.piao;
+                Global.getInstance().RoleData.MacthTicketNum = moneyResp.piao;
 
                 // The shop entry with ID 55 shows the match ticket count that was just received.
                 ObjConf.Instant.Get(55).Num = Global.getInstance().RoleData.MacthTicketNum;//赛门票

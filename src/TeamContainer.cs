@@ -54,10 +54,10 @@ public class TeamContainer : MonoBehaviour
 		Clear();
 		for (int i = 0; i < datas.Count; i++)
 		{
-			GameObject a = NGUITools.AddChild(m_ugParent.gameObject, m_prefabObjItem);
-			a.SetActive(true);
+			GameObject go = NGUITools.AddChild(m_ugParent.gameObject, m_prefabObjItem);
+			go.SetActive(true);
 			
-			TeamItem teamItem = a.GetComponent<TeamItem>();
+			TeamItem teamItem = go.GetComponent<TeamItem>();
 			teamItem.Refresh(datas[i]);
 			if (teamItem.teamItemData.ID == Global.getInstance().RoleData.TeamID)
 			{

@@ -437,16 +437,16 @@ public class TeamDlg : DlgBase
                     print(realData.teams.Count);
                     for (int i = 0; i < realData.teams.Count; i++)
                     {
-                        com.obsarix.proto.TeamInfo w = realData.teams[i];
+                        com.obsarix.proto.TeamInfo team = realData.teams[i];
                         print("-----------");
                         print("i=" + i);
-                        print("rid=" + w.rid);
-                        print("tid=" + w.tid);
-                        print("pic=" + w.pic);
-                        print("pnum=" + w.pnum);
-                        print("name=" + w.name);
-                        print("exploits=" + w.exploits);
-                        print("rank=" + w.rank);
+                        print("rid=" + team.rid);
+                        print("tid=" + team.tid);
+                        print("pic=" + team.pic);
+                        print("pnum=" + team.pnum);
+                        print("name=" + team.name);
+                        print("exploits=" + team.exploits);
+                        print("rank=" + team.rank);
                     }
                     print("totalNum=" + realData.totalNum);
 
@@ -493,13 +493,13 @@ public class TeamDlg : DlgBase
                 {
                     com.obsarix.proto.GetTeamUserResp realData = data as com.obsarix.proto.GetTeamUserResp;
 					print(realData.users.Count);
-					foreach (com.obsarix.proto.TeamUser v in realData.users)
+					foreach (com.obsarix.proto.TeamUser user in realData.users)
 					{
-						print("name=" + v.name);
-						print("pic=" + v.pic);
-						print("rank=" + v.rank);
-						print("rank_of=" + v.rank_of);
-						print("rid=" + v.rid);
+						print("name=" + user.name);
+						print("pic=" + user.pic);
+						print("rank=" + user.rank);
+						print("rank_of=" + user.rank_of);
+						print("rid=" + user.rid);
 					}
 					
 					if (m_TeamMemberServerPage.CurPage != 0 && realData.users.Count == 0)
@@ -527,7 +527,7 @@ public class TeamDlg : DlgBase
                         // "[-]" closes the colour markup that starts before the team name, so the
                         // rest of the text has the default colour.
                         m_ComNote.ShowNote("恭喜您创建" + Global.SetStrColor(Global.UlColor.Green, realData.tname+"[-]战队成功!"), Global.UlColor.Default, 2.0f);
-						m_RoleData.TeamID = (int)realData.tid;
+						m_RoleData.TeamID = realData.tid;
                         m_CurBeChoseTeamID = m_RoleData.TeamID;
                         UpdateAllDlgs();
                     }
@@ -565,22 +565,22 @@ public class TeamDlg : DlgBase
                     print(realData.ErrNO);
                     if (realData.ErrNO == 0)
                     {
-                        com.obsarix.proto.TeamInfo w = realData.team;
-						print("rid=" + w.rid);
-						print("tid=" + w.tid);
-						print("pnum=" + w.pnum);
-						print("name=" + w.name);
-						print("exploits=" + w.exploits);
-						print("rank=" + w.rank);
+                        com.obsarix.proto.TeamInfo team = realData.team;
+						print("rid=" + team.rid);
+						print("tid=" + team.tid);
+						print("pnum=" + team.pnum);
+						print("name=" + team.name);
+						print("exploits=" + team.exploits);
+						print("rank=" + team.rank);
 						
-                        m_ComNote.ShowNote("您已经成功加入" + Global.SetStrColor(Global.UlColor.Green, w.name+"[-]战队!"), Global.UlColor.Default, 2.0f);
+                        m_ComNote.ShowNote("您已经成功加入" + Global.SetStrColor(Global.UlColor.Green, team.name+"[-]战队!"), Global.UlColor.Default, 2.0f);
 						
 						// UpdateAllDlgs runs before TeamID is set, so its immediate mode switch
 						// still sees the player as teamless; the reply to the team-info request
 						// sees the new ID.
-						m_CurBeChoseTeamID = w.tid;
+						m_CurBeChoseTeamID = team.tid;
                         UpdateAllDlgs();
-						m_RoleData.TeamID = (int)w.tid;
+						m_RoleData.TeamID = team.tid;
 						
                     }
                     else
@@ -613,14 +613,14 @@ public class TeamDlg : DlgBase
                     for (int i = 0; i < realData.teams.Count; i++)
                     {
 
-                        com.obsarix.proto.TeamInfo w = realData.teams[i];
+                        com.obsarix.proto.TeamInfo team = realData.teams[i];
                         print("i=" + i);
-                        print("rid=" + w.rid);
-                        print("tid=" + w.tid);
-                        print("pnum=" + w.pnum);
-                        print("name=" + w.name);
-                        print("exploits=" + w.exploits);
-                        print("rank=" + w.rank);
+                        print("rid=" + team.rid);
+                        print("tid=" + team.tid);
+                        print("pnum=" + team.pnum);
+                        print("name=" + team.name);
+                        print("exploits=" + team.exploits);
+                        print("rank=" + team.rank);
                     }
 
                     // With no match the note is shown and the normal team page reloads after one

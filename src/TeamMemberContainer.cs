@@ -51,10 +51,10 @@ public class TeamMemberContainer : MonoBehaviour
         {
             // The owner gets rows built from the owner prefab, which carry the kick button. Each
             // row is named by member ID.
-            GameObject a = NGUITools.AddChild(m_ugParent.gameObject, mode == TeamDlg.TeamMemberDlgMode.Owner ? m_prefabObjItemOwn : m_prefabObjItem);
-			a.name = "TeamRole_" + data.ID;
-			a.SetActive(true);
-            TeamMemberItem teamMemberItem = a.GetComponent<TeamMemberItem>();
+            GameObject go = NGUITools.AddChild(m_ugParent.gameObject, mode == TeamDlg.TeamMemberDlgMode.Owner ? m_prefabObjItemOwn : m_prefabObjItem);
+			go.name = "TeamRole_" + data.ID;
+			go.SetActive(true);
+            TeamMemberItem teamMemberItem = go.GetComponent<TeamMemberItem>();
             teamMemberItem.Refresh(data);
 
             // The player's own row is marked as owner in Owner mode and coloured in NorMember
@@ -63,7 +63,7 @@ public class TeamMemberContainer : MonoBehaviour
             {
                 if (mode == TeamDlg.TeamMemberDlgMode.Owner)
                 {
-                    TeamOwnMemberItem tomi = a.GetComponent<TeamOwnMemberItem>();
+                    TeamOwnMemberItem tomi = go.GetComponent<TeamOwnMemberItem>();
                     tomi.SetAsOwner();
                 }
                 else if (mode == TeamDlg.TeamMemberDlgMode.NorMember)

@@ -20,11 +20,11 @@ public class TeamSignContainer : MonoBehaviour
         m_MultBtnsUISprite.Clear();
         foreach (TeamSignItemData data in datas)
         {
-            GameObject a = NGUITools.AddChild(m_ugParent.gameObject, m_prefabObjItem);
-            a.name = "TeamSign_" + data.ID.ToString("D2");
-            a.SetActive(true);
+            GameObject go = NGUITools.AddChild(m_ugParent.gameObject, m_prefabObjItem);
+            go.name = "TeamSign_" + data.ID.ToString("D2");
+            go.SetActive(true);
 
-            TeamSignItem teamSignItem = a.GetComponent<TeamSignItem>();
+            TeamSignItem teamSignItem = go.GetComponent<TeamSignItem>();
             teamSignItem.Refresh(data);
             m_MultBtnsUISprite.Add(data.ID, teamSignItem.m_usChoose);
         }

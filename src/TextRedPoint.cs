@@ -27,15 +27,15 @@ public class TextRedPoint : MonoBehaviour {
             }
             // This guard avoids dividing by zero when maxPoint is not set.
             if (GameSetting.attr.maxPoint > 0) {
-                float pow = (float)GameSetting.attr.redPoint / (float)GameSetting.attr.maxPoint;
+                float ratio = (float)GameSetting.attr.redPoint / (float)GameSetting.attr.maxPoint;
                 // _Show falls slowly but rises at once; a drop from 0.8 to 0.5 trails for 10 s at
                 // 0.03 per second.
-                if (redPointShow > pow) {
+                if (redPointShow > ratio) {
                     redPointShow -= 0.03f * Time.deltaTime;
                 } else {
-                    redPointShow = pow;
+                    redPointShow = ratio;
                 }
-                sr.material.SetFloat("_Value", pow);
+                sr.material.SetFloat("_Value", ratio);
                 sr.material.SetFloat("_Show", redPointShow);
             }
         }

@@ -56,16 +56,16 @@ public class WaitBuyResp : MonoBehaviour
         switch (cmd)
         {
             case MsgType.CHECKORDER:
-                com.obsarix.proto.CheckOrderResp ob0x26_check = data as com.obsarix.proto.CheckOrderResp;
+                com.obsarix.proto.CheckOrderResp checkOrderResp = data as com.obsarix.proto.CheckOrderResp;
 
-                print(ob0x26_check.errno);
-                print(ob0x26_check.money);
+                print(checkOrderResp.errno);
+                print(checkOrderResp.money);
                 // A confirmed order only resets the counter; polling goes on until the dialog is
                 // closed or time runs out.
-                if (ob0x26_check.errno == 0)
+                if (checkOrderResp.errno == 0)
                 {
                     m_iTime = 0;
-                   CommConfirmDlg dlg= Global.ShowCommConfirm(null, "您充值" + Global.SetStrColor(Global.UlColor.Yellow, string.Empty + ob0x26_check.money) + "成功~", string.Empty);
+                   CommConfirmDlg dlg= Global.ShowCommConfirm(null, "您充值" + Global.SetStrColor(Global.UlColor.Yellow, string.Empty + checkOrderResp.money) + "成功~", string.Empty);
                    dlg.OnOKCallBack = Close;
                    dlg.OnCancelCallBack = Close;
                    StepSaveLog.RecordState(Global.SaveStep.StoreBuyCoin_Dlg,1);

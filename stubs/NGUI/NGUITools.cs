@@ -83,8 +83,7 @@ public static class NGUITools
     // Sends the message to every active object.
     public static void Broadcast(string funcName)
     {
-        Object[] gos = Object.FindObjectsOfType(typeof(GameObject));
-        foreach (Object o in gos)
+        foreach (Object o in Object.FindObjectsOfType(typeof(GameObject)))
             ((GameObject)o).SendMessage(funcName, SendMessageOptions.DontRequireReceiver);
     }
 

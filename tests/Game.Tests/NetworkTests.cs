@@ -141,7 +141,7 @@ public class NetworkTests
             Assert.Equal(new[] { MsgType.CONNECTION, MsgType.LOGIN, MsgType.ROOM_JOIN, MsgType.GET_TEAMS }, events.Select(e => e.cmd).ToArray());
             Assert.Equal("p1\ntok", Encoding.UTF8.GetString(peer.Got["1"]));
             Assert.True(MainSeverCOM.getInstance().server.isLogin);
-            var req = ProtobufUtility.DeserializeProtobuf<GetTeamReq>(peer.Got["13"]);
+            var req = ProtobufUtility.DeserializeProtobuf<GetTeamReq>(peer.Got[ProtoType.GET_TEAMS.ToString()]);
             Assert.Equal(new[] { 2, 6 }, new[] { req.startNum, req.endNum });
             Assert.Equal("red", ((GetTeamResq)events[3].data).teams[0].name);
         }
