@@ -71,12 +71,11 @@ public class DanLeDlg : DlgBase
     }
 
     /// <summary>
-    /// The expected input is "code,mid". The empty and "null" checks run after the split, and the
-    /// else branch requires at least two comma-separated parts.
+    /// The expected input is "code,mid". The else branch requires at least two comma-separated
+    /// parts.
     /// </summary>
     public void connectionDanLe(string code)
     {
-        var codes = code.Split(',');
         if (string.IsNullOrEmpty(code) || code == "null")
         {
             SetLoginBtn(true);
@@ -84,6 +83,7 @@ public class DanLeDlg : DlgBase
         }
         else
         {
+            var codes = code.Split(',');
             m_sCode = codes[0];
             m_sMid = codes[1];
             if (LoginConnectDone != null)

@@ -2311,6 +2311,13 @@ public partial class GameFunction : MonoBehaviour
 
 		if(isLoadXml) {
 			yield return StartCoroutine("LoadConfig");
+			// A failed download leaves its text null: the tips say so and lead back to the menu.
+			if(xmlMapResult == null || xmlArmResult == null || xmlItemResult == null) {
+				GameSetting.attr.gameRoom.isError = true;
+				GameSetting.attr.gameRoom.tipsQueue.Enqueue("链接失败");
+				GameSetting.attr.isTipsOK = true;
+				yield break;
+			}
 			rootMapNode = XElement.Load(new StringReader(xmlMapResult));
 			rootArmNode = XElement.Load(new StringReader(xmlArmResult));
 			rootItemNode = XElement.Load(new StringReader(xmlItemResult));

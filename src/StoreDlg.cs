@@ -173,15 +173,13 @@ public class StoreDlg : DlgBase
         m_StoreNoteContainer.ShowNotePic(sellObjItem.objItem.Name, sellObjItem.objItem.Desc, ObjItem.GetTimeSpan(sellObjItem.objItem, true), sellObjItem.objItem.ID);
     }
 
-    /// <summary>
-    /// Every pass shows the same id, so only the last call's title and description remain shown.
-    /// </summary>
     public void OnSellInfoInGuide(int id)
     {
         List<ObjData> shopList = ObjConf.Instant.GetShopList();
         foreach (ObjData objData in shopList)
         {
-            m_StoreNoteContainer.ShowNotePicDirct(objData.Name, objData.Desc, "有效时间", id);
+            if (objData.ID == id)
+                m_StoreNoteContainer.ShowNotePicDirct(objData.Name, objData.Desc, "有效时间", id);
         }
     }
 
@@ -425,17 +423,7 @@ public class StoreDlg : DlgBase
                 break;
             case MsgType.GETUSERMONEY:
                 com.obsarix.proto.GetUserMoneyResp moneyResp = data as com.obsarix.proto.GetUserMoneyResp;
-
-                Global.getInstance().RoleData.Money = moneyResp.money;
-                Global.getInstance().RoleData.MacthTicketNum = moneyResp.piao;
-                m_ulOwnMoneyNum.text = Global.getInstance().RoleData.Money.ToString();
-                // A money rise after BuyWaitUpdate is shown as a successful top-up.
-                if (m_MoneyBuyProc.UpdateMoney())
-                {
-                    m_MoneyBuyProc.BuyWaitUpdate();
-                    m_ComNote.ShowNote(Global.SetStrColor(Global.UlColor.Green, "恭喜你!") + "充值" + Global.SetStrColor(Global.UlColor.Yellow, m_MoneyBuyProc.CurMoneyDiff.ToString()) + "成功.", Global.UlColor.Default, 4f);
-                    m_ulOwnMoneyNum.text = Global.SetStrColor(Global.UlColor.Yellow, Global.getInstance().RoleData.Money.ToString());
-                }
+                // The share gain is read before the local money takes the reply's value.
                 if (Global.IsShowShare)
                 {
                     Global.IsShowShare = false;
@@ -445,6 +433,16 @@ public class StoreDlg : DlgBase
                         m_ComNote.ShowNote("你分享获得" + Global.SetStrColor(Global.UlColor.Yellow, Global.ShowShareMoney + string.Empty) + "金币", Global.UlColor.Default, 2f);
                     }
                     Global.getInstance().RoleData.Money = moneyResp.money;
+                }
+                Global.getInstance().RoleData.Money = moneyResp.money;
+                Global.getInstance().RoleData.MacthTicketNum = moneyResp.piao;
+                m_ulOwnMoneyNum.text = Global.getInstance().RoleData.Money.ToString();
+                // A money rise after BuyWaitUpdate is shown as a successful top-up.
+                if (m_MoneyBuyProc.UpdateMoney())
+                {
+                    m_MoneyBuyProc.BuyWaitUpdate();
+                    m_ComNote.ShowNote(Global.SetStrColor(Global.UlColor.Green, "恭喜你!") + "充值" + Global.SetStrColor(Global.UlColor.Yellow, m_MoneyBuyProc.CurMoneyDiff.ToString()) + "成功.", Global.UlColor.Default, 4f);
+                    m_ulOwnMoneyNum.text = Global.SetStrColor(Global.UlColor.Yellow, Global.getInstance().RoleData.Money.ToString());
                 }
                 Global.getInstance().RoleData.MacthTicketNum = moneyResp.piao;
 

@@ -29,10 +29,10 @@ public class TeamData
 
 	public State GetTeamState()
 	{
-		// Ownership is judged by comparing CreatorID with the team's id.
+		// Ownership is judged by comparing CreatorID with the player's id.
 		if (m_ID > 0)
 		{
-			if (CreatorID == m_ID)
+			if (CreatorID == Global.getInstance().RoleData.ID)
 				return State.Owner;
 			else
 				return State.NorMember;

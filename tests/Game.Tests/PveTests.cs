@@ -147,6 +147,19 @@ public class PveTests : IDisposable
         Assert.True(Text(prize + "m_ulTool") != "" || Text(prize + "m_ulCoin") != "金币0个", "the box is empty");
     }
 
+    // the web server has no map for level 3: the tips say the link failed and lead back to the map
+    [Fact]
+    public void LevelWhoseMapDoesNotDownloadSaysSoAndGoesBackToTheMap()
+    {
+        MainSeverCOM.getInstance().server.addLevel(1, 3);
+        MainSeverCOM.getInstance().server.addLevel(2, 3);
+        g.Do("send MainMenu OnGuideHouseClick");
+        Map("Glass_L3");
+        g.Do("send AdventureMng/Glass_L3 OnClick", "wait 1", "send AdventureMng/m_AdventureRoleSettingDlg OnConfirmClick");
+        Assert.True(g.Until(() => Text("Tips/tm") == "链接失败", 20), "no tips");
+        Map("Glass_L3");
+    }
+
     [Fact]
     public void PauseGoOnShareReplayAndExit()
     {

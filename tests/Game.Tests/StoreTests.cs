@@ -88,6 +88,10 @@ public class StoreTests
             g.Do("send StoreDlg OnSellInfoClick Prop_Obj_1", "wait 1");
             Assert.Equal("钻头", GameRun.Label("m_StorePicNoteDlg/m_ulNoteTitle"));
             Assert.Equal("PropID_01", GameObject.Find("m_StorePicNoteDlg/m_utPic").GetComponent<UITexture>().mainTexture.name);
+
+            // the guide's info for item 2 (GuideChooseObj's OBJ2) names that item
+            g.Do("send m_StorePicNoteDlg OnCloseClick", "wait 2", "send StoreDlg OnSellInfoInGuide 2", "wait 1");
+            Assert.Equal("保护符", GameRun.Label("m_StorePicNoteDlg/m_ulNoteTitle"));
         }
     }
 
